@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+
+namespace BriroFen
+{
+    public struct BLV_CsvEntry
+    {
+        public float Depth;
+        public float North;
+        public float East;
+        public float Absolute;
+
+        public BLV_CsvEntry(float Depth, float North, float East, float Absolute)
+        {
+            this.Depth = Depth;
+            this.North = North;
+            this.East = East;
+            this.Absolute = Absolute;
+        }
+
+    }
+
+    public static class BLV_MeasurementSummaryReader
+    {
+        public static BLV_MeasurementSummary GetBlvMeasurementSummaryFromCSV(string Path)
+        {
+            // The summary starts as Faulty and stays so unless at least two points are read.
+            BLV_MeasurementSummary Out = new BLV_MeasurementSummary()
+            {
+                Faulty = true
+            };
+
+            List<BLV_CsvEntry> CsvData = new List<BLV_CsvEntry>();
+
+            if (false == File.Exists(Path))
+                return Out;
+            StreamReader sr = new StreamReader(Path);
+
+            string s;
+            while ((s = sr.ReadLine()) != null)
+            {
+                string[] sss = s.Split(';');
+                // Only lines with exactly four fields count. Lines that do not parse are dropped
+                // without notice, so header lines are skipped.
+                if (sss.Length == 4)
+                {
+                    //Kommaersetzung
+                    sss[0].Replace(',', '.');
+                    sss[1].Replace(',', '.');
+                    sss[2].Replace(',', '.');
+                    sss[3].Replace(',', '.');
+
+                    try
+                    {
+                        // float.Parse uses the current culture for the decimal separator.
+                        float fD = float.Parse(sss[0]);
+                        float fNo = float.Parse(sss[1]);
+                        float fEa = float.Parse(sss[2]);
+                        float fAb = float.Parse(sss[3]);
+                        CsvData.Add(new BLV_CsvEntry(fD, fNo, fEa, fAb));
+                    }
+                    catch
+                    {
+
+                    }
+                }
+            }
+            sr.Close();
+            sr.Dispose();
+
+            Out.PointCount = CsvData.Count;
+            // Fewer than two points give no depth range, and the summary keeps Faulty set, with
+            // only PointCount filled in.
+            if (CsvData.Count < 2)
+                return Out;
+
+            float fMaxDepth = CsvData.Max(m => m.Depth);
+            float fMinDepth = CsvData.Min(m => m.Depth);
+
+            Out.TotalDepth = fMaxDepth - fMinDepth;
+
+            float MaxAbs = CsvData.Max(m => m.Absolute);
+            // When several points share the largest absolute value, the deepest in file order, the
+            // last one, is taken.
+            int index = CsvData.FindLastIndex(mv => mv.Absolute >= MaxAbs);
+            Out.MaxValDepth = CsvData[index].Depth;
+            Out.MaxAbs = CsvData[index].Absolute;
+            Out.MaxNorth = CsvData[index].North;
+            Out.MaxEast = CsvData[index].East;
+            CsvData.Clear();
+
+            // Atan only returns -90 to 90, so North and East with opposite signs fall into the
+            // same range. Example: East 1, North 1 gives 45.
+            Out.MaxValDirection = (float)(Math.Atan(Out.MaxEast/Out.MaxNorth) * 180 / Math.PI);
+            Out.Faulty = false;
+            return Out;
+        }
+    }
+
+    public struct BLV_MeasurementSummary
+    {
+        public int PointCount;
+        public float TotalDepth;
+        public float MaxValDepth;
+        public float MaxAbs;
+        public float MaxValDirection;
+        public float MaxNorth;
+        public float MaxEast;
+        public bool Faulty;
+    }
+}
