@@ -7,7 +7,7 @@ namespace Chart2DLib
     public class Axis : INotifyPropertyChanged
     {
         public enum AxisAlignments { X, Y }
-        public enum TickLineStyles { None, Inside, Outside }
+        public enum TickLineStyles { None, Inside, Outside, InsideOutside }
 
         public event PropertyChangedEventHandler PropertyChanged;
         #region "private static fields"
@@ -236,7 +236,7 @@ namespace Chart2DLib
             {
                 sizeHeight = PlotArea.Height;
                 sizeWidth = padding * 2 + maxValueTextSize.Width;
-                if (tickLineStyle == TickLineStyles.Outside)
+                if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                 {
                     sizeWidth += TickLineLength;
                 }
@@ -246,7 +246,7 @@ namespace Chart2DLib
             {
                 sizeWidth = PlotArea.Width;
                 sizeHeight = padding * 2 + maxValueTextSize.Height;
-                if (tickLineStyle == TickLineStyles.Outside)
+                if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                 {
                     sizeHeight += TickLineLength;
                 }
@@ -291,7 +291,7 @@ namespace Chart2DLib
                     // extends past the area edges at the minimum and maximum.
                     g.DrawString(valstring, Font, new SolidBrush(ForeColor),
                         AxisRectArea.Left + padding, height, format);
-                    if (tickLineStyle == TickLineStyles.Outside)
+                    if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                     {
                         g.DrawLine(tickPen, AxisRectArea.Right - TickLineLength, height, AxisRectArea.Right, height);
                     }
@@ -318,7 +318,7 @@ namespace Chart2DLib
                     // drawn, to match the height reserved when the style is Outside.
                     g.DrawString(valstring, Font, new SolidBrush(ForeColor),
                         width, AxisRectArea.Top + TickLineLength + padding, format);
-                    if (tickLineStyle == TickLineStyles.Outside)
+                    if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                     {
                         g.DrawLine(tickPen, width, AxisRectArea.Top, width, AxisRectArea.Top + TickLineLength);
                     }

@@ -108,7 +108,7 @@ namespace Chart2DLib
             //background
             g.FillRectangle(new SolidBrush(backColor), GraphArea);
             //sergi oxlarinin cekilmesi
-            if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside || yIsVisible)
+            if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside || yAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside || yIsVisible)
             {
                 // Tick must be positive, or the loop never ends; float steps can accumulate error,
                 // so the Maximum line may be skipped.
@@ -126,7 +126,7 @@ namespace Chart2DLib
                         wy = GraphArea.Bottom - (tick - yAxis.Minimum) * GraphArea.Height / (yAxis.Maximum - yAxis.Minimum);
                     }
                     if (YIsVisible) { g.DrawLine(GridPen, GraphArea.Left, wy, GraphArea.Right, wy); }
-                    if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside)
+                    if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside || yAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside)
                     {
                         //tickmark
                         g.DrawLine(AxisPen, GraphArea.Left, wy, GraphArea.Left + yAxis.TickLineLength, wy);//TICKMARK
@@ -140,7 +140,7 @@ namespace Chart2DLib
             // settings for vertical ticks.
             AxisPen = new Pen(xAxis.ForeColor, xAxis.TickLineThickness);
             #region Ox goturmek
-            if (xAxis.TickLineStyle == Axis.TickLineStyles.Inside || xIsVisible)
+            if (xAxis.TickLineStyle == Axis.TickLineStyles.Inside || xAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside || xIsVisible)
             {
                 for (tick = xAxis.Minimum; tick <= xAxis.Maximum; tick += xAxis.Tick) //Vertical
                 {
@@ -154,7 +154,7 @@ namespace Chart2DLib
                         wx= GraphArea.Left + (tick - xAxis.Minimum) * GraphArea.Width / (xAxis.Maximum - xAxis.Minimum);
                     }
                     if (XIsVisible) { g.DrawLine(GridPen, wx, GraphArea.Top, wx, GraphArea.Bottom); }
-                    if (xAxis.TickLineStyle == Axis.TickLineStyles.Inside)
+                    if (xAxis.TickLineStyle == Axis.TickLineStyles.Inside || xAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside)
                     {
                         //tickmark
                         g.DrawLine(AxisPen, wx, GraphArea.Bottom, wx, GraphArea.Bottom - xAxis.TickLineLength);//TICKMARK

@@ -126,7 +126,7 @@ namespace BriroFen
                 {
                     ArrayList plist = new ArrayList();
                     int i = 0;
-                    int partition = SideChart.axisY.Partition;
+                    float partition = SideChart.axisY.Partition;
                     for (int j = 0; j < PointList.Count; j++)
                     {
                         if (j == 0)
@@ -579,14 +579,14 @@ namespace BriroFen
 
                 axisX.SetScallingValues(-0.01f, 0.01f, 0.005f);
                 axisY.SetScallingValues(-0.01f, 0.01f, 0.005f);
-                SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.Horizontal), CalculateAxisScalling(Axis.AxisAlignments.Vertikal));
+                SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.X), CalculateAxisScalling(Axis.AxisAlignments.Y));
                 OnPropertyChanged("SeriesCollection");
             }
         }
 
         private void SeriesCollection_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.Horizontal), CalculateAxisScalling(Axis.AxisAlignments.Vertikal));
+            SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.X), CalculateAxisScalling(Axis.AxisAlignments.Y));
             OnPropertyChanged("SeriesCollection");
         } 
         #endregion
@@ -615,20 +615,20 @@ namespace BriroFen
             title = new Title();
             SetTitleText("Ablenkung (Absolut)");
 
-            labelLeft = new Label(Label.LabelRotation.RotatedDir);
+            labelLeft = new Label(Label.LabelRotation.Left);
             labelLeft.Font = new Font("Arial", 8, FontStyle.Regular);
             labelLeft.ForeColor = Color.Black;
-            labelBottom = new Label(Label.LabelRotation.Normal);
+            labelBottom = new Label(Label.LabelRotation.Top);
             labelBottom.Font = new Font("Arial", 8, FontStyle.Regular);
             labelBottom.ForeColor = Color.Black;
 
             SetLabelText("Teufe (m)", "Ablenkung (m)");
 
-            axisX = new Axis(Axis.AxisAlignments.Horizontal);
+            axisX = new Axis(Axis.AxisAlignments.X);
             axisX.TickLineStyle = Axis.TickLineStyles.Outside;
             axisX.SetScallingValues(0, 0.1f, 0.025f);
 
-            axisY = new Axis(Axis.AxisAlignments.Vertikal);
+            axisY = new Axis(Axis.AxisAlignments.Y);
             axisY.TickLineStyle = Axis.TickLineStyles.Outside;
             // Depth grows downward in the side view.
             axisY.ReverseValues = true;
@@ -637,7 +637,7 @@ namespace BriroFen
             gridLines = new Grid(axisX, axisY);
 
             CalculateAreas(DrawArea);
-            SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.Horizontal), CalculateAxisScalling(Axis.AxisAlignments.Vertikal));
+            SetAxisScallings(CalculateAxisScalling(Axis.AxisAlignments.X), CalculateAxisScalling(Axis.AxisAlignments.Y));
         }
 
         public void SetTitleText(string Text)
@@ -697,7 +697,7 @@ namespace BriroFen
             float tempMax;
             float tempTick;
             float range;
-            if (AxisAligment == Axis.AxisAlignments.Horizontal)
+            if (AxisAligment == Axis.AxisAlignments.X)
             {
                 tempMin = 0;
                 tempMax = 0.1f;
@@ -713,7 +713,7 @@ namespace BriroFen
 
             if (seriesCollection != null && seriesCollection.DataSeriesList.Count >= 1 && seriesCollection.DataSeriesList[0].PointList.Count >= 1)
             {
-                if (AxisAligment == Axis.AxisAlignments.Horizontal)
+                if (AxisAligment == Axis.AxisAlignments.X)
                 {
                     //X - Neigung
                     tempMin = seriesCollection.DataSeriesList[0].BoundaryPointMin.X;

@@ -100,10 +100,10 @@ namespace BriroFen
 
             SetTitleText("Ablenkung (Draufsicht)");
                         
-            labelLeft = new Label(Label.LabelRotation.None);
-            labelBottom = new Label(Label.LabelRotation.None);
-            labelRight = new Label(Label.LabelRotation.None);
-            labelTop = new Label(Label.LabelRotation.None);
+            labelLeft = new Label(Label.LabelRotation.Top);
+            labelBottom = new Label(Label.LabelRotation.Top);
+            labelRight = new Label(Label.LabelRotation.Top);
+            labelTop = new Label(Label.LabelRotation.Top);
 
             // Parameter order is left, right, top, bottom, so this puts W on the left, O on the
             // right, N on top and S at the bottom.
@@ -111,11 +111,11 @@ namespace BriroFen
                         
             SetLabelStyle(new Font("Arial", 8, FontStyle.Bold), Color.Red);
            
-            axisX = new Axis(Axis.AxisAlignments.Bottom);
+            axisX = new Axis(Axis.AxisAlignments.X);
             axisX.TickLineStyle = Axis.TickLineStyles.InsideOutside;
             
                         
-            axisY = new Axis(Axis.AxisAlignments.Left);
+            axisY = new Axis(Axis.AxisAlignments.Y);
             axisY.TickLineStyle = Axis.TickLineStyles.InsideOutside;
                      
             gridLines = new Grid(axisX, axisY);

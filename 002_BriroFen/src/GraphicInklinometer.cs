@@ -3,7 +3,6 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Chart2DLib;
-using Gccv;
 
 namespace BriroFen
 {

@@ -7,13 +7,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using AlleVik;
-using AlleVik.AccessControl;
-using AlleVik.Consumption;
-using AlleVik.uImage;
 using AlleVik.Inspection;
-using AlleVik.Statistics;
 
-using BriroFen.GccvDCS;
 
 namespace GccVisionViewer
 {

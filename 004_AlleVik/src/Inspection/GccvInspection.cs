@@ -42,7 +42,7 @@ namespace AlleVik.Inspection
         [XmlElement("Observations")]
         public GccvObservations Observations { get; set; }
         [XmlElement("BhPM_3D_Measurements")]
-        public GccvBhPM_3D_Measurements BhPM_3D_Measurements { get; set; }
+        public ObviraBhPM_3D_Measurements BhPM_3D_Measurements { get; set; }
         [XmlElement("Osd")]
         public GccvOsd Osd { get; set; }
 
@@ -129,7 +129,7 @@ namespace AlleVik.Inspection
             {
                 if (Inspection.BhPM_3D_Measurements == null) // Wenn 3D-BPM-Messungen noch nicht initialisiert
                 {
-                    Inspection.BhPM_3D_Measurements = new GccvBhPM_3D_Measurements();
+                    Inspection.BhPM_3D_Measurements = new ObviraBhPM_3D_Measurements();
                 }
             }
 
@@ -209,7 +209,7 @@ namespace AlleVik.Inspection
             {
                 if (Project.Inspections[InspectionIndex].BhPM_3D_Measurements == null) // Wenn 3D-BPM-Messungen noch nicht initialisiert
                 {
-                    Project.Inspections[InspectionIndex].BhPM_3D_Measurements = new GccvBhPM_3D_Measurements();
+                    Project.Inspections[InspectionIndex].BhPM_3D_Measurements = new ObviraBhPM_3D_Measurements();
                 }
             }
 

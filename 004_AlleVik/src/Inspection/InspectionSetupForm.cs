@@ -81,7 +81,7 @@ namespace AlleVik.Inspection
                 }
                 textBoxRemarks.Text = ProjectData.Inspections[LookUpIndex].Remarks;
             }
-            else if (this.AccessType == InspectionSetupFornAccessType.New)
+            else if (this.AccessType == InspectionSetupFornAccessType.Create)
             {
                 // A negative LookUpIndex means there is no earlier inspection, so numbering starts
                 // at 1. Otherwise the number and info fields come from LastCreatedInspection, not
@@ -240,7 +240,7 @@ namespace AlleVik.Inspection
             }
             // Only new inspections are rejected for an existing folder; Modify reuses its own
             // folder.
-            if ((this.AccessType == InspectionSetupFornAccessType.New) && (System.IO.Directory.Exists(this.Inspection.Directory)))
+            if ((this.AccessType == InspectionSetupFornAccessType.Create) && (System.IO.Directory.Exists(this.Inspection.Directory)))
             {
                 Cmsgb.Cmsgb.Show(LanguagePool.GetString(LanguageCode, "GccvInspection", "InspectionNumberAlreadyExists", "Inspection number already exists"), CmsgbIcons.Error);
                 return;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriroFen;
 using AlleVik.Contact;
 using AlleVik.Project;
-using AlleVik.StaticFunctions;
 using Translator;
 
 namespace AlleVik.Project
@@ -25,6 +24,11 @@ namespace AlleVik.Project
         /// Sprachcode
         /// </summary>
         private string LanguageCode = "";
+
+        /// <summary>
+        /// The project last given to LoadProjectData; the edit button edits it.
+        /// </summary>
+        private GccvProject Project;
 
         #endregion
 
@@ -61,6 +65,9 @@ namespace AlleVik.Project
             // Projektinfo 
             if (Project != null)
             {
+                this.Project = Project;
+                buttonEditProject.Visible = true;
+
                 // set number
                 if (Project.ProjectNumber != "")
                 {
@@ -91,7 +98,7 @@ namespace AlleVik.Project
                     try
                     {
                         // Bild laden
-                        pictureBoxLogo.Image = Image.FromFile(Project.Directory + "\\" + Project.Logo);
+                        pictureBoxLogo.Image = Image.FromFile(Project.Directory + "\\Logo\\" + Project.Logo);
                     }
                     catch
                     {
@@ -122,6 +129,7 @@ namespace AlleVik.Project
             labelProjectLanguageValue.Text = "";
             labelProjectDateValue.Text = "";
             pictureBoxLogo.Image = null;
+            buttonEditProject.Visible = false;
             // Kontaktdaten Löschen.
             tabControlContactUC1.Clear();
 
@@ -168,9 +176,22 @@ namespace AlleVik.Project
 
         #region Edit Project
 
+        /// <summary>
+        /// Opens the project dialog with name and type locked; on OK the project takes over its
+        /// contacts and logo and is shown again.
+        /// </summary>
         private void buttonEditProject_Click(object sender, EventArgs e)
         {
-         
+            ProjectSetupForm EditProject = new ProjectSetupForm(Project, LanguagePool, LanguageCode);
+            if (EditProject.ShowDialog() == DialogResult.OK)
+            {
+                Project.Supplier = EditProject.ProjectData.Supplier;
+                Project.Customer = EditProject.ProjectData.Customer;
+                Project.OptionalContact = EditProject.ProjectData.OptionalContact;
+                Project.LogoFileNameSource = EditProject.ProjectData.LogoFileNameSource;
+                Util.CopyProjectLogo(Project);
+                LoadProjectData(Project);
+            }
         }
         #endregion
 

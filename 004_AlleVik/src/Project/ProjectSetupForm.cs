@@ -123,8 +123,12 @@ namespace AlleVik.Project
             ProjectData.Supplier = (GccvContact)Project.Supplier.Clone();
             chooseContactUCSupplier.TextBoxFill(ProjectData.Supplier);
 
-            ProjectData.Customer = (GccvContact)Project.Customer.Clone();
-            chooseContactUCCustomer.TextBoxFill(ProjectData.Customer);
+            // The customer may be null when the project was created without one.
+            if (Project.Customer != null)
+            {
+                ProjectData.Customer = (GccvContact)Project.Customer.Clone();
+                chooseContactUCCustomer.TextBoxFill(ProjectData.Customer);
+            }
 
             // The optional contact may be null. The check box is only ticked when the project has
             // one.
@@ -340,8 +344,9 @@ namespace AlleVik.Project
             }
 
             // The same path is assigned to ProjectData.Directory further down. This check stops an
-            // existing project folder from being reused under a new project.
-            if (Directory.Exists(@"C:\WelmelioVisionProjects\" + textBoxProjectName.Text.Trim()) == true)
+            // existing project folder from being reused under a new project; an edited project
+            // (its name box locked) keeps its own folder.
+            if (textBoxProjectName.Enabled && Directory.Exists(@"C:\WelmelioVisionProjects\" + textBoxProjectName.Text.Trim()) == true)
             {
                 Cmsgb.Cmsgb.Show(LanguagePool.GetString(LanguageCode, "GccvProject", "ProjectNameAlreadyExists", "Project name already exists"), CmsgbIcons.cmsgbStop);
                 return;
