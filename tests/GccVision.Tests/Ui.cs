@@ -23,6 +23,7 @@ namespace GccVision.Tests
         private readonly Timer timer = new Timer { Interval = 30 };
         private readonly Queue<KeyValuePair<Type, Action<Form>>> dialogs = new Queue<KeyValuePair<Type, Action<Form>>>();
         private readonly HashSet<Form> handled = new HashSet<Form>();
+        private Exception failure;
 
         /// <summary>
         /// The texts of the message boxes closed so far, in order.
@@ -62,7 +63,12 @@ namespace GccVision.Tests
                     handled.Add(f);
                     Action<Form> action = dialogs.Dequeue().Value;
                     // Run from the message loop, so that boxes the action opens are answered too.
-                    f.BeginInvoke(action, f);
+                    // A failed action closes its dialog and fails the test at Dispose.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { action(f); }
+                        catch (Exception ex) { failure = failure ?? ex; f.DialogResult = DialogResult.Abort; }
+                    }));
                 }
             }
         }
@@ -71,6 +77,10 @@ namespace GccVision.Tests
         {
             timer.Stop();
             timer.Dispose();
+            if (failure != null)
+            {
+                throw new Exception("A dialog's action failed", failure);
+            }
         }
 
         public static T Get<T>(object Owner, string Name)
