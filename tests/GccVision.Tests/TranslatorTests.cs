@@ -35,5 +35,33 @@ namespace GccVision.Tests
             Assert.Equal("Hallo", Pool().GetString("de", "R", "A", "x"));
             Assert.Equal("Hello", Pool().GetString("en", "R", "A"));
         }
+
+        [Fact]
+        public void GetString_FallsBackToTheDefault_AndStopsAtTheFirstMatch()
+        {
+            TranslatorPool pool = Pool();
+            Assert.Equal("dflt", pool.GetString("de", "Missing", "A", "dflt"));
+            Assert.Equal("dflt", pool.GetString("de", "R", "B", "dflt"));
+            // The first text "A" has no French entry; the later "A" is not tried.
+            Assert.Equal("dflt", pool.GetString("fr", "R", "A", "dflt"));
+            // Only the first region "R" is searched.
+            Assert.Equal("", pool.GetString("de", "R", "C"));
+            Assert.Equal("dflt", new TranslatorPool().GetString("en", "R", "A", "dflt"));
+        }
+
+        [Fact]
+        public void LanguageCodes_LookUpNamesAndCodes()
+        {
+            LanguageCodes codes = Pool().LanguageCodes;
+            Assert.Equal(1, codes.GetIndexByName("Deutsch"));
+            Assert.Equal(0, codes.GetIndexByCode("en"));
+            Assert.Equal(-1, codes.GetIndexByCode("fr"));
+            Assert.Equal(-1, codes.GetIndexByName("Français"));
+            Assert.Equal("Deutsch", codes.GetNameByCode("de"));
+            Assert.Equal("en", codes.GetCodeByName("English"));
+            Assert.Equal("", codes.GetNameByCode("fr"));
+            Assert.Equal("", codes.GetCodeByName("Français"));
+            Assert.Equal(-1, new LanguageCodes { LaguageCode = new List<LanguageCode>() }.GetIndexByName("English"));
+        }
     }
 }
