@@ -146,7 +146,7 @@ namespace GccVision.Tests
         }
 
         [Fact]
-        public void ChooseContact_CancelLeavesTheContactUnset()
+        public void ChooseContact_CancelLeavesTheContactUnset_AndAMissingPresetReadsAsNone()
         {
             ProjectSetupForm form = new ProjectSetupForm(type, pool, "en");
             using (Ui ui = new Ui())
@@ -157,6 +157,7 @@ namespace GccVision.Tests
                 Assert.Null(dialog.Contact);
             }
             Assert.Null(form.ProjectData.Supplier);
+            Assert.Null(GccvContact.FromFile(CategoriesFile));
         }
 
         private GccvProject SavedProject()
