@@ -31,8 +31,9 @@ namespace GccVision.Tests
             series.LineStyle.Thickness = 3;
             series.LineStyle.IsSpline = true;
             series.DataPointStyle.Visible = true;
-            series.AddPoints(new[] { new PointF(1, 1), new PointF(5, 8), new PointF(9, 2) });
+            series.AddPoints(new[] { new PointF(1, 1), new PointF(3, 8), new PointF(5, 2) });
             chart.SeriesCollection.Add(series);
+            chart.Legende.Visible = true;
             int redraws = 0;
             chart.Invalidated += (s, e) => redraws++;
             form.Show();
@@ -47,6 +48,11 @@ namespace GccVision.Tests
                         g.CopyFromScreen(chart.PointToScreen(Point.Empty), Point.Empty, chart.Size);
                     }
                     Assert.True(Count(screen, Color.Red) > 50);
+                    // The legend on the right shows the series' line.
+                    using (Bitmap legend = screen.Clone(new Rectangle(chart.Width - 50, 0, 50, chart.Height), screen.PixelFormat))
+                    {
+                        Assert.True(Count(legend, Color.Red) > 5);
+                    }
                 }
 
                 foreach (Action change in new Action[]
