@@ -140,6 +140,17 @@ namespace GccVision.Tests
                 Assert.Empty(ui.Messages);
                 Assert.Equal(DialogResult.OK, next.DialogResult);
                 Assert.Equal("Read back", next.ProjectData.ObservationCategorieList.ObservationCategory[0].Name);
+
+                // An unreadable file is said, and the project is still made.
+                File.WriteAllText(CategoriesFile, "not xml");
+                ProjectSetupForm broken = new ProjectSetupForm(type, pool, "en");
+                broken.ProjectData.Supplier = new GccvContact();
+                Ui.Get<TextBox>(broken, "textBoxProjectName").Text = Ui.Unique("Q");
+                ui.Messages.Clear();
+                Ui.Click(broken, "buttonOk_Click");
+                Assert.Equal(new[] { "ObservationCategories.FromFile()" }, ui.Messages);
+                Assert.Equal(DialogResult.OK, broken.DialogResult);
+                Assert.Null(broken.ProjectData.ObservationCategorieList);
             }
             Assert.Throws<FileNotFoundException>(() => ObservationCategories.FromFile(CategoriesFile + ".missing"));
             Assert.False(new ObservationCategories().SaveInFile(Path.Combine(Path.GetTempPath(), Ui.Unique("missing"), "x.xml")));
