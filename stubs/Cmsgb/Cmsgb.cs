@@ -19,7 +19,6 @@ namespace Cmsgb
         {
             using (Form box = new Form())
             {
-                box.Text = "";
                 box.FormBorderStyle = FormBorderStyle.FixedDialog;
                 box.StartPosition = FormStartPosition.CenterScreen;
                 box.MinimizeBox = false;

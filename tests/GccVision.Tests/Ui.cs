@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -46,7 +47,7 @@ namespace GccVision.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (!f.Visible || handled.Contains(f))
                 {
@@ -127,17 +128,6 @@ namespace GccVision.Tests
         public static string Unique(string Prefix)
         {
             return Prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-        }
-    }
-
-    internal static class FormCollectionExtension
-    {
-        public static IEnumerable<Form> Cast(this FormCollection Forms)
-        {
-            foreach (Form f in Forms)
-            {
-                yield return f;
-            }
         }
     }
 }

@@ -40,10 +40,6 @@ namespace AlleVik.Project
             this.tableLayoutPanelFields.Location = new System.Drawing.Point(6, 56);
             this.tableLayoutPanelFields.Name = "tableLayoutPanelFields";
             this.tableLayoutPanelFields.RowCount = 9;
-            for (int i = 0; i < 9; i++)
-            {
-                this.tableLayoutPanelFields.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 26F));
-            }
             this.tableLayoutPanelFields.Size = new System.Drawing.Size(458, 236);
             this.tableLayoutPanelFields.TabIndex = 1;
             // 

@@ -39,6 +39,7 @@ namespace AlleVik.Project
                 textBoxFields[i].Name = "textBox" + FieldKeys[i];
                 textBoxFields[i].ReadOnly = true;
                 textBoxFields[i].Dock = DockStyle.Fill;
+                tableLayoutPanelFields.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
                 tableLayoutPanelFields.Controls.Add(labelFields[i], 0, i);
                 tableLayoutPanelFields.Controls.Add(textBoxFields[i], 1, i);
             }
