@@ -242,8 +242,9 @@ namespace GccVision.Tests
 
             string longTerm = new string('W', 80);
             o.Term2 = longTerm;
+            o.Term3 = "gap";
             o.Term4 = "x";
-            Assert.Equal("Crack " + Environment.NewLine + longTerm + Environment.NewLine + "x", o.GetText());
+            Assert.Equal("Crack " + Environment.NewLine + longTerm + " " + Environment.NewLine + "gap x ", o.GetText());
 
             GccvObservation c = (GccvObservation)o.Clone();
             Assert.NotSame(o, c);

@@ -103,8 +103,8 @@ namespace AlleVik.Observation
                 // overflow the term moves to a new line and becomes the whole current line.
                 if (CheckObservationTextLineOver(TextLine + this.Term2) == true)
                 {
-                    Text += Environment.NewLine + this.Term2;
-                    TextLine = this.Term2;
+                    Text += Environment.NewLine + this.Term2 + " ";
+                    TextLine = this.Term2 + " ";
                 }
                 else
                 {
@@ -117,8 +117,8 @@ namespace AlleVik.Observation
             {
                 if (CheckObservationTextLineOver(TextLine + this.Term3) == true)
                 {
-                    Text += Environment.NewLine + this.Term3;
-                    TextLine = this.Term3;
+                    Text += Environment.NewLine + this.Term3 + " ";
+                    TextLine = this.Term3 + " ";
                 }
                 else
                 {
