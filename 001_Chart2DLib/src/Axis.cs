@@ -51,8 +51,9 @@ namespace Chart2DLib
             minimum = min;
             maximum = max;
             // Tick is rounded to four places to match the "F4" label format. For example, 0.333333
-            // becomes 0.3333.
-            tick = (float)System.Math.Round(ticks, 4);
+            // becomes 0.3333. A tick that rounds to zero or below never steps past the maximum, so
+            // the old tick is kept for it.
+            if (System.Math.Round(ticks, 4) > 0) { tick = (float)System.Math.Round(ticks, 4); }
             tickDecimals = Util.CalculateFloatDecimals(tick);
             maxValueTextSize = CalculatemaxValueTextSize();
             partition = CalculatePartition();
@@ -95,11 +96,16 @@ namespace Chart2DLib
             get { return tick; }
             set
             {
-                tick = (float)System.Math.Round(value, 4);                   
-                tickDecimals = Util.CalculateFloatDecimals(tick);
-                maxValueTextSize = CalculatemaxValueTextSize();
-                partition = CalculatePartition();
-                OnPropertyChanged("Axis.Tick");
+                // A value that rounds to zero or below is ignored and raises no event, so the
+                // labels always step past the maximum.
+                if (System.Math.Round(value, 4) > 0)
+                {
+                    tick = (float)System.Math.Round(value, 4);
+                    tickDecimals = Util.CalculateFloatDecimals(tick);
+                    maxValueTextSize = CalculatemaxValueTextSize();
+                    partition = CalculatePartition();
+                    OnPropertyChanged("Axis.Tick");
+                }
             }
         }
         public float Partition
@@ -165,7 +171,7 @@ namespace Chart2DLib
         #region "private methods"
         /// <summary>
         /// Partition is the number of tick steps across the range. With min -1, max 1 and tick 0.5,
-        /// it is 4. A tick of zero gives infinity.
+        /// it is 4.
         /// </summary>
         private float CalculatePartition()
         {
@@ -181,8 +187,7 @@ namespace Chart2DLib
             List<string> valuestrings = new List<string>();
 
             float value = minimum;
-            // A tick of zero or less never moves value past maximum, so this loop only ends when
-            // tick is positive.
+            // The setters keep tick positive, so value always moves past maximum.
             while (value <= maximum)
             {
                 // Each tick label is formatted with four decimals and then stripped of trailing
@@ -265,6 +270,7 @@ namespace Chart2DLib
             float val = minimum;
 
             Pen tickPen = new Pen(foreColor, tickLineThickness);
+            SolidBrush textBrush = new SolidBrush(foreColor);
             StringFormat format = new StringFormat();
             string valstring = "";
 
@@ -289,7 +295,7 @@ namespace Chart2DLib
                     valstring = val.ToString("F4").TrimEnd('0').TrimEnd('.').TrimEnd(',');
                     // Labels are centred vertically on the tick position, so half the text height
                     // extends past the area edges at the minimum and maximum.
-                    g.DrawString(valstring, Font, new SolidBrush(ForeColor),
+                    g.DrawString(valstring, Font, textBrush,
                         AxisRectArea.Left + padding, height, format);
                     if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                     {
@@ -314,10 +320,10 @@ namespace Chart2DLib
                     }
 
                     valstring = val.ToString("F4").TrimEnd('0').TrimEnd('.').TrimEnd(',');
-                    // The label is drawn below the tick length even when no outside ticks are
-                    // drawn, to match the height reserved when the style is Outside.
-                    g.DrawString(valstring, Font, new SolidBrush(ForeColor),
-                        width, AxisRectArea.Top + TickLineLength + padding, format);
+                    // The label is drawn below the tick length only when outside ticks are drawn,
+                    // to match the height that GetAxisArea reserves.
+                    g.DrawString(valstring, Font, textBrush,
+                        width, AxisRectArea.Top + (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside ? TickLineLength : 0) + padding, format);
                     if (tickLineStyle == TickLineStyles.Outside || tickLineStyle == TickLineStyles.InsideOutside)
                     {
                         g.DrawLine(tickPen, width, AxisRectArea.Top, width, AxisRectArea.Top + TickLineLength);
@@ -326,6 +332,7 @@ namespace Chart2DLib
                 }
             }
             format.Dispose();
+            textBrush.Dispose();
             tickPen.Dispose();
         }
         #endregion

@@ -131,13 +131,13 @@ namespace Chart2DLib
         {
             get { return axisX;}
             // Axis changes are not subscribed to, so changing an axis property does not by itself
-            // invalidate the control.
-            set { if (value != null) { axisX = value; Invalidate(); } }
+            // invalidate the control. A new axis gets a grid of its own that follows it.
+            set { if (value != null) { axisX = value; gridLines = new Grid(axisX, axisY); Invalidate(); } }
         }
         public Axis AxisY
         {
             get { return axisY; }
-            set { if (value != null) { axisY = value; Invalidate(); } }
+            set { if (value != null) { axisY = value; gridLines = new Grid(axisX, axisY); Invalidate(); } }
         }
 
 
@@ -170,8 +170,12 @@ namespace Chart2DLib
             Bounds = Screen.PrimaryScreen.Bounds;
 
             currentContext = BufferedGraphicsManager.Current;
-            // The buffer must exist before the first paint. OnPaint replaces it on every paint.
-            myBuffer = currentContext.Allocate(this.CreateGraphics(), this.DisplayRectangle);
+            // The buffer must exist before the first paint. OnPaint releases and replaces it on
+            // every paint.
+            using (Graphics screen = this.CreateGraphics())
+            {
+                myBuffer = currentContext.Allocate(screen, this.DisplayRectangle);
+            }
             #region Initialisierung
             title = new Title();
             title.PropertyChanged += Title_PropertyChanged;
@@ -192,7 +196,7 @@ namespace Chart2DLib
             axisY = new Axis(Axis.AxisAlignments.Y);
 
             // The grid shares the same Axis instances, so the grid lines follow later axis
-            // scaling. Replacing AxisX or AxisY through their setters does not reach this grid.
+            // scaling. Replacing AxisX or AxisY through their setters makes a new grid.
             gridLines = new Grid(axisX, axisY);
 
             // An initial layout is done so the area fields are valid before the first paint.
@@ -222,7 +226,8 @@ namespace Chart2DLib
         /// <summary>
         /// The layout is recomputed on every paint, so size or content changes take effect without
         /// a separate layout pass. Drawing goes to an off-screen buffer that is rendered in one
-        /// step to avoid flicker, and a new buffer is allocated on each paint.
+        /// step to avoid flicker, and a new buffer is allocated on each paint. The Paint event is
+        /// raised afterwards, so its handlers draw on top.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -230,15 +235,18 @@ namespace Chart2DLib
             CalculateAreas();
 
             // The buffer is sized to the current DisplayRectangle. Allocating it here rather than
-            // once keeps it matched to the control after a resize.
-            myBuffer = currentContext.Allocate(this.CreateGraphics(), this.DisplayRectangle);
+            // once keeps it matched to the control after a resize. The previous one, the
+            // constructor's on the first paint, is released first; it is rendered to the paint's
+            // own Graphics.
+            myBuffer.Dispose();
+            myBuffer = currentContext.Allocate(e.Graphics, this.DisplayRectangle);
            
             Graphics g = myBuffer.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillRectangle(Brushes.White, ClientRectangle);
 
-            g.DrawRectangle(new Pen(Color.LightSteelBlue, 2), ChartArea);
-            g.DrawRectangle(new Pen(Color.Orange, 1.5f), PlotArea);
+            using (Pen chartPen = new Pen(Color.LightSteelBlue, 2)) { g.DrawRectangle(chartPen, ChartArea); }
+            using (Pen plotPen = new Pen(Color.Orange, 1.5f)) { g.DrawRectangle(plotPen, PlotArea); }
 
             #region "Zeichnen der Komponenten"
             title.Draw(g, TitelArea);
@@ -264,6 +272,7 @@ namespace Chart2DLib
             g.Dispose();
             myBuffer.Dispose();
 
+            base.OnPaint(e);
         }
 
 
@@ -393,9 +402,9 @@ namespace Chart2DLib
 
         }
         /// <summary>
-        /// Half the difference is used as an inset on each side. Only the hidden-legend branch
-        /// applies these insets to TitelArea and ChartArea, and it uses only left, right and top.
-        /// The later label, plot, axis and graph steps then repeat those in CalculateAreas.
+        /// Half the difference is used as an inset on each side, so the graph comes out square.
+        /// Only the hidden-legend branch applies these insets to TitelArea and ChartArea. The later
+        /// label, plot, axis and graph steps then repeat those in CalculateAreas.
         /// </summary>
         private void ReCalculateAreas(float xy_dif)
         {
@@ -411,8 +420,8 @@ namespace Chart2DLib
             {
                 left = 0;
                 right = 0;
-                bottom = xy_dif / 2;
-                top = xy_dif / 2;
+                bottom = -xy_dif / 2;
+                top = -xy_dif / 2;
             }
             else //optimale Werte
             {
@@ -425,10 +434,10 @@ namespace Chart2DLib
             {
                 LegendArea = new Rectangle(0, 0, Width, 0);
                 if (title.Visible)
-                    TitelArea = new Rectangle((int)left, (int)bottom, Width - (int)right, (int)(title.TextSize.Height + title.Padding * 2) - (int)top * 2);
+                    TitelArea = new Rectangle((int)left, (int)bottom, Width - (int)left - (int)right, (int)(title.TextSize.Height + title.Padding * 2));
                 else
                     TitelArea = new Rectangle(0, 0, Width, 0);
-                ChartArea = new Rectangle((int)left, TitelArea.Bottom, Width - (int)right, Height - TitelArea.Height - (int)top * 2);
+                ChartArea = new Rectangle((int)left, TitelArea.Bottom, Width - (int)left - (int)right, Height - TitelArea.Height - (int)top * 2);
             }  
 
             if (LabelLeft.Visible)
@@ -535,10 +544,13 @@ namespace Chart2DLib
             { 
                 if(value != null)
                 {
-                    // The replacement list is not hooked to OnCollectionChanged, and its series
-                    // are not subscribed. Later adds and property changes on it are therefore not
-                    // forwarded, apart from the explicit notification in Add.
+                    // The old list and its series are unhooked, and the replacement list and its
+                    // series are hooked, so their property changes are forwarded.
+                    dataSeriesList.CollectionChanged -= OnCollectionChanged;
+                    foreach (DataSeries ds in dataSeriesList) { ds.PropertyChanged -= OnDataSeriesPropertyChanged; }
                     dataSeriesList = value;
+                    dataSeriesList.CollectionChanged += OnCollectionChanged;
+                    foreach (DataSeries ds in dataSeriesList) { ds.PropertyChanged += OnDataSeriesPropertyChanged; }
                     OnPropertyChanged("DataSeriesList");
                 }                    
             }        
@@ -558,8 +570,8 @@ namespace Chart2DLib
         }
         public void ClearDataCollection()
         {
-            // Clear raises a reset with no OldItems, so the cleared series keep their
-            // PropertyChanged subscription to this collection.
+            // Clear raises a reset with no OldItems, so the series are unsubscribed here first.
+            foreach (DataSeries ds in dataSeriesList) { ds.PropertyChanged -= OnDataSeriesPropertyChanged; }
             DataSeriesList.Clear();
             OnPropertyChanged("DataSeriesList");
         }

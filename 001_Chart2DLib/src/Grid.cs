@@ -106,7 +106,7 @@ namespace Chart2DLib
             Pen GridPen = new Pen(color,thickness);
             GridPen.DashStyle = pattern;
             //background
-            g.FillRectangle(new SolidBrush(backColor), GraphArea);
+            using (SolidBrush backBrush = new SolidBrush(backColor)) { g.FillRectangle(backBrush, GraphArea); }
             //sergi oxlarinin cekilmesi
             if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside || yAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside || yIsVisible)
             {
@@ -165,7 +165,7 @@ namespace Chart2DLib
             #endregion
 
             // Border is drawn last so it covers grid line ends at the edges.
-            g.DrawRectangle(new Pen(BorderColor,1), GraphArea);
+            using (Pen borderPen = new Pen(BorderColor, 1)) { g.DrawRectangle(borderPen, GraphArea); }
 
             AxisPen.Dispose();
             GridPen.Dispose();

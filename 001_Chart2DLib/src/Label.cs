@@ -142,7 +142,7 @@ namespace Chart2DLib
                 StringFormat f = new StringFormat();
                 f.Alignment = StringAlignment.Center;
                 f.LineAlignment = StringAlignment.Center;
-                g.DrawString(Text, Font, new SolidBrush(ForeColor), 0, 0, f);
+                using (SolidBrush textBrush = new SolidBrush(ForeColor)) { g.DrawString(Text, Font, textBrush, 0, 0, f); }
                 f.Dispose();
                 g.Restore(PrevState);
                 

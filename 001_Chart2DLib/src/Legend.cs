@@ -21,10 +21,12 @@ namespace Chart2DLib
             {
                 if (value != null)
                 {
-                    // Old style is unhooked before replacement; a null value is ignored.
+                    // Old style is unhooked before replacement; a null value is ignored. The new
+                    // style's padding and font give the size.
                     style.PropertyChanged -= new PropertyChangedEventHandler(Style_PropertyChanged);
                     style = value;
                     style.PropertyChanged += new PropertyChangedEventHandler(Style_PropertyChanged);
+                    ContentSize = CalculateContentSize();
                     OnPropertyChanged("Legend.Style");
                 }
             }
@@ -151,8 +153,8 @@ namespace Chart2DLib
             if (!visible) { return; }
             //legeng background area centered
             Rectangle backAreaRect = new Rectangle((int)(LabelRectArea.X + LabelRectArea.Width / 2 - contentSize.Width / 2), (int)(LabelRectArea.Y + LabelRectArea.Height / 2 - contentSize.Height / 2), (int)contentSize.Width, (int)contentSize.Height);
-            g.FillRectangle(new SolidBrush(style.BackColor), backAreaRect);
-            if (style.BorderVisible) { g.DrawRectangle(new Pen(style.BorderColor, style.BorderThickness), backAreaRect); }
+            using (SolidBrush backBrush = new SolidBrush(style.BackColor)) { g.FillRectangle(backBrush, backAreaRect); }
+            if (style.BorderVisible) { using (Pen borderPen = new Pen(style.BorderColor, style.BorderThickness)) { g.DrawRectangle(borderPen, backAreaRect); } }
             // Background and border are drawn even when there are no series.
             if (dc.DataSeriesList.Count == 0) { return; }
             int index = 0;
@@ -168,7 +170,7 @@ namespace Chart2DLib
                 Y = backAreaRect.Top + style.Padding + style.BorderThickness / 2 + lineOffset / 2 + (lineOffset + style.Padding) * index;
                 X = backAreaRect.Left + style.Padding + style.BorderThickness / 2;
 
-                g.DrawLine(new Pen(ds.LineStyle.Color, ds.LineStyle.Thickness), X, Y, X + style.LineLength, Y);
+                using (Pen linePen = new Pen(ds.LineStyle.Color, ds.LineStyle.Thickness)) { g.DrawLine(linePen, X, Y, X + style.LineLength, Y); }
 
                 if (ds.DataPointStyle.Visible)
                 {
@@ -179,7 +181,7 @@ namespace Chart2DLib
                 // Centred line alignment lines the text up vertically with the sample line at Y.
                 format.LineAlignment = StringAlignment.Center;
                 X = X + style.LineLength + style.Padding;
-                g.DrawString(ds.Name, style.Font, new SolidBrush(style.ForeColor), X, Y, format);
+                using (SolidBrush textBrush = new SolidBrush(style.ForeColor)) { g.DrawString(ds.Name, style.Font, textBrush, X, Y, format); }
                 format.Dispose();
                 index++;
             }

@@ -123,7 +123,7 @@ namespace Chart2DLib
                 drawFormat.LineAlignment = StringAlignment.Center;
                 // Centre alignment on both axes puts the middle of the text on the point, so it is
                 // centred in the area but not clipped to it.
-                g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), Util.GetRectangleCenter(TitelRectArea), drawFormat);
+                using (SolidBrush textBrush = new SolidBrush(this.ForeColor)) { g.DrawString(this.Text, this.Font, textBrush, Util.GetRectangleCenter(TitelRectArea), drawFormat); }
                 drawFormat.Dispose();
             }
         }

@@ -166,7 +166,6 @@ namespace BriroFen
             topDs.ClearPoints();
             topDtp.ClearPoints();
 
-            Recording = true;
             startDepth = StartDepth;
             rawDataFileName = RawDataFileName;
             outputDataFileName = OutputDataFileName;
@@ -181,7 +180,11 @@ namespace BriroFen
                 Directory.CreateDirectory(dir);
             }
             rawDataWriter = new StreamWriter(RawDataFileName);
-            pointsCsvWriter = new StreamWriter(OutputDataFileName);
+            // A points file that cannot be opened releases the raw log again, and the run does not
+            // start.
+            try { pointsCsvWriter = new StreamWriter(OutputDataFileName); }
+            catch { rawDataWriter.Dispose(); throw; }
+            Recording = true;
             rawDataWriter.AutoFlush = true;
             rawDataWriter.WriteLine((new BLV_Data(BLV_DataType.Compass, DateTime.Now, lastKompass)).ToString());
             rawDataWriter.WriteLine((new BLV_Data(BLV_DataType.InclX, DateTime.Now, lastNeigungX)).ToString());
@@ -207,10 +210,10 @@ namespace BriroFen
 
                 float abs = (float)Math.Sqrt(Math.Pow(p.X, 2) + Math.Pow(p.Y, 2));
 
-                // The point is appended only when all three coordinates differ from the last
+                // The point is appended when any of the three coordinates differs from the last
                 // plotted ones. After thinning the last plotted point is usually an earlier one,
                 // while without thinning it is this same point.
-                if (lastX != p.X && lastY != p.Y && lastAbs != p.Z)
+                if (lastX != p.X || lastY != p.Y || lastAbs != p.Z)
                 {
 
                     topDs.AddPoint(new PointF(p.X, p.Y));
@@ -662,8 +665,8 @@ namespace BriroFen
             }
          
             CalculateAreas(DrawArea);
-            g.FillRectangle(new SolidBrush(Color.White), DrawArea);
-            g.DrawRectangle(new Pen(Color.Black, 1), new Rectangle(DrawArea.X, DrawArea.Y, DrawArea.Width - 1, DrawArea.Height - 1));
+            g.FillRectangle(Brushes.White, DrawArea);
+            g.DrawRectangle(Pens.Black, new Rectangle(DrawArea.X, DrawArea.Y, DrawArea.Width - 1, DrawArea.Height - 1));
 
             title.Draw(g, TitelArea);
             labelLeft.Draw(g, LabelAreaLeft);
@@ -673,7 +676,7 @@ namespace BriroFen
             axisX.Draw(g, new Rectangle(AxisAreaY.Right, AxisAreaX.Y, AxisAreaX.Width, AxisAreaX.Height));
 
             gridLines.Draw(g, SeriesArea);
-            g.DrawRectangle(new Pen(Color.Black, 1), SeriesArea);
+            g.DrawRectangle(Pens.Black, SeriesArea);
             if (seriesCollection != null)
             {
                 SmoothingMode smode = g.SmoothingMode;

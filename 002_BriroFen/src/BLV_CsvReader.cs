@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace BriroFen
@@ -48,18 +49,19 @@ namespace BriroFen
                 if (sss.Length == 4)
                 {
                     //Kommaersetzung
-                    sss[0].Replace(',', '.');
-                    sss[1].Replace(',', '.');
-                    sss[2].Replace(',', '.');
-                    sss[3].Replace(',', '.');
+                    sss[0] = sss[0].Replace(',', '.');
+                    sss[1] = sss[1].Replace(',', '.');
+                    sss[2] = sss[2].Replace(',', '.');
+                    sss[3] = sss[3].Replace(',', '.');
 
                     try
                     {
-                        // float.Parse uses the current culture for the decimal separator.
-                        float fD = float.Parse(sss[0]);
-                        float fNo = float.Parse(sss[1]);
-                        float fEa = float.Parse(sss[2]);
-                        float fAb = float.Parse(sss[3]);
+                        // With every comma made a point, the numbers are read with the point as
+                        // decimal separator, whatever the current culture.
+                        float fD = float.Parse(sss[0], CultureInfo.InvariantCulture);
+                        float fNo = float.Parse(sss[1], CultureInfo.InvariantCulture);
+                        float fEa = float.Parse(sss[2], CultureInfo.InvariantCulture);
+                        float fAb = float.Parse(sss[3], CultureInfo.InvariantCulture);
                         CsvData.Add(new BLV_CsvEntry(fD, fNo, fEa, fAb));
                     }
                     catch
@@ -92,9 +94,9 @@ namespace BriroFen
             Out.MaxEast = CsvData[index].East;
             CsvData.Clear();
 
-            // Atan only returns -90 to 90, so North and East with opposite signs fall into the
-            // same range. Example: East 1, North 1 gives 45.
-            Out.MaxValDirection = (float)(Math.Atan(Out.MaxEast/Out.MaxNorth) * 180 / Math.PI);
+            // Atan2 keeps the quadrant: -180 to 180 from north, east positive. Example: East 1,
+            // North 1 gives 45, East -1, North -1 gives -135.
+            Out.MaxValDirection = (float)(Math.Atan2(Out.MaxEast, Out.MaxNorth) * 180 / Math.PI);
             Out.Faulty = false;
             return Out;
         }

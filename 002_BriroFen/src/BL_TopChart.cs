@@ -174,9 +174,9 @@ namespace BriroFen
             }
 
             // Picks the first range strictly greater than the extent, e.g. 8 selects 10 (index 11,
-            // tick 2.5). If no range is larger, the index stays 0 and the axes fall back to the
-            // smallest range rather than the largest.
-            int AxisRangeIdx = 0;
+            // tick 2.5). If no range is larger, the index stays at the last one and the axes take
+            // the largest range.
+            int AxisRangeIdx = AxisRanges.Length - 1;
             for (int i = 0; i < AxisRanges.Length; i++)
             {
                 if (AxisRanges[i] > MinMaxAxis)
@@ -296,8 +296,8 @@ namespace BriroFen
             }
             CalculateAreas(DrawArea);
             
-            g.FillRectangle(new SolidBrush(Color.White), DrawArea);
-            g.DrawRectangle(new Pen(Color.Black,1),new Rectangle(DrawArea.X,DrawArea.Y,DrawArea.Width-1,DrawArea.Height-1));
+            g.FillRectangle(Brushes.White, DrawArea);
+            g.DrawRectangle(Pens.Black,new Rectangle(DrawArea.X,DrawArea.Y,DrawArea.Width-1,DrawArea.Height-1));
             title.Draw(g, TitelArea);
 
             labelLeft.Draw(g, LabelAreaLeft);
@@ -337,7 +337,7 @@ namespace BriroFen
             penOval.Dispose();
             penEbenachse.Dispose();
             
-            g.DrawRectangle(new Pen(Color.Black, 1), SeriesArea);
+            g.DrawRectangle(Pens.Black, SeriesArea);
 
             if (seriesCollection != null)
             {

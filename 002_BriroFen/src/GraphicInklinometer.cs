@@ -345,7 +345,7 @@ namespace BriroFen
         
         /// <summary>
         /// Areas below 50 px on either side draw nothing. The background sets g.Transform, and the
-        /// needle transform replaces it; the transform is not reset at the end.
+        /// needle transform replaces it; the caller's transform is put back at the end.
         /// </summary>
         public void Draw(System.Drawing.Graphics g, System.Drawing.Rectangle DrawArea)
         {
@@ -356,6 +356,7 @@ namespace BriroFen
             }
 
             SmoothingMode OldSmoothingMode = g.SmoothingMode;
+            Matrix OldTransform = g.Transform;
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             // The readout is drawn after the background, so it uses the translated transform the
@@ -367,13 +368,15 @@ namespace BriroFen
             ApplyTransformation(g, DrawArea, Radius);            
             
             g.SmoothingMode = OldSmoothingMode;
+            g.Transform = OldTransform;
+            OldTransform.Dispose();
         }
 
         private float DrawInklinometerBackGround(System.Drawing.Graphics g, System.Drawing.Rectangle DrawArea)
         {
             float PlusMinus90GradSize = Util.GetDrawingStringSize(plus90Grad, TickValueFont).Width;
             float NullGradSize = Util.GetDrawingStringSize(NullGrad, TickValueFont).Height;
-            float StrNameSize = Util.GetDrawingStringSize(StrName, TickValueFont).Height;
+            float StrNameSize = Util.GetDrawingStringSize(StrName, nameFont).Height;
             // The radius leaves room for the side labels: e.g. a 300 px area, 2 px padding and a
             // 30 px label give (300 - 38) / 2 = 131.
             float Radius = (Math.Min(DrawArea.Width, DrawArea.Height) - ((tickPadding * 4) + PlusMinus90GradSize)) / 2;
@@ -385,11 +388,12 @@ namespace BriroFen
             // downward half-circle fits below it.
             BackUpMatrix.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
             g.Transform = BackUpMatrix;
+            BackUpMatrix.Dispose();
             Rectangle Circle = new Rectangle((int)(-Radius), (int)(-Radius), (int)(Radius * 2), (int)(Radius * 2));
 
 
             //hintergrund
-            g.FillPie(new System.Drawing.SolidBrush(InklinometerBackGroundColor), Circle, 0F, 180F);
+            using (SolidBrush BackGroundBrush = new System.Drawing.SolidBrush(InklinometerBackGroundColor)) { g.FillPie(BackGroundBrush, Circle, 0F, 180F); }
 
             System.Drawing.Pen dotLinePen = new System.Drawing.Pen(dotLineColor, dotLineWidth);
             dotLinePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
@@ -414,7 +418,7 @@ namespace BriroFen
             g.DrawString(plus90Grad, TickValueFont, tickValueColorBrush, Radius + tickPadding, -NullGradSize, DrawStrFormat);
             g.DrawString(minus90Grad, TickValueFont, tickValueColorBrush, -Radius - tickPadding, -NullGradSize, DrawStrFormat);
             tickValueColorBrush.Dispose();
-            g.DrawString(StrName, nameFont, new System.Drawing.SolidBrush(nameColor), 0, (float)(-StrNameSize / 2) - NamePadding, DrawStrFormat);
+            using (SolidBrush NameBrush = new System.Drawing.SolidBrush(nameColor)) { g.DrawString(StrName, nameFont, NameBrush, 0, (float)(-StrNameSize / 2) - NamePadding, DrawStrFormat); }
             DrawStrFormat.Dispose();
  
 
@@ -444,7 +448,7 @@ namespace BriroFen
  
             System.Drawing.Rectangle InclValBackGroundRec = new Rectangle((int)x, (int)y, (int)w, (int)h);
 
-            g.FillRectangle(new System.Drawing.SolidBrush(ValueBackGroundColor), InclValBackGroundRec);
+            using (SolidBrush ValueBackBrush = new System.Drawing.SolidBrush(ValueBackGroundColor)) { g.FillRectangle(ValueBackBrush, InclValBackGroundRec); }
             
             System.Drawing.Pen ValueRectPen = new Pen(ValueBorderColor, ValueBorderWidth);
 
@@ -456,7 +460,7 @@ namespace BriroFen
             DrawStrFormat.LineAlignment = StringAlignment.Center;
 
             // Wert zeichnen
-            g.DrawString(ValueString, ValueFont, new System.Drawing.SolidBrush(ValueColor), Chart2DLib.Util.GetRectangleCenter(InclValBackGroundRec), DrawStrFormat);
+            using (SolidBrush ValueBrush = new System.Drawing.SolidBrush(ValueColor)) { g.DrawString(ValueString, ValueFont, ValueBrush, Chart2DLib.Util.GetRectangleCenter(InclValBackGroundRec), DrawStrFormat); }
             ValueRectPen.Dispose();
             DrawStrFormat.Dispose();
         }
@@ -493,6 +497,7 @@ namespace BriroFen
             BackupMatrix.RotateAt((float)(Angle * -1), new PointF(0F, 0F));
            
             g.Transform = BackupMatrix;
+            BackupMatrix.Dispose();
 
             DrawNadel(g, DrawArea, Radius);
 

@@ -259,16 +259,19 @@ namespace BriroFen
                 DrawArea.Height < 50)
                 return;
             SmoothingMode sm = g.SmoothingMode;
+            Matrix HostTransform = g.Transform;
             g.SmoothingMode = SmoothingMode.AntiAlias;
 
             // The order matters: the background sets a centre-only transform that the value box
             // also uses. The needle comes last with its own rotated transform, so it is drawn on
-            // top. The Graphics transform is not reset at the end.
+            // top. The caller's transform is put back at the end.
             float Radius = DrawKompassBackGround(g, DrawArea);
             DrawValue(g, DrawArea);
             this.ApplyTransformation(g, DrawArea, Radius);
 
             g.SmoothingMode = sm;
+            g.Transform = HostTransform;
+            HostTransform.Dispose();
         
 
         }
@@ -294,9 +297,10 @@ namespace BriroFen
             // is not added.
             mtx.Translate(DrawArea.Width / 2, DrawArea.Height / 2);
             g.Transform = mtx;
+            mtx.Dispose();
 
             Pen p = new Pen(KompassContourColor, KompassContourWidth);
-            g.FillEllipse(new SolidBrush(KompassBackGroundColor), -Radius / 2, -Radius / 2, Radius, Radius);
+            using (SolidBrush BackGroundBrush = new SolidBrush(KompassBackGroundColor)) { g.FillEllipse(BackGroundBrush, -Radius / 2, -Radius / 2, Radius, Radius); }
             g.DrawEllipse(p, -Radius / 2, -Radius / 2, Radius, Radius);
 
             Pen pdot = new Pen(DotLineColor, DotLineWidth);
@@ -308,11 +312,13 @@ namespace BriroFen
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
 
-            g.DrawString(strNorth, DirectionFont, new SolidBrush(DirectionColor), new PointF(0, -(Radius/2 + DirectionPadding + VerticalBorderText /2) ), sf);
-            g.DrawString(strSouth, DirectionFont, new SolidBrush(DirectionColor), new PointF(0, Radius/2 + DirectionPadding + VerticalBorderText/2), sf);
-            g.DrawString(strEast, DirectionFont, new SolidBrush(DirectionColor), new PointF(Radius / 2 + DirectionPadding + HorizontalBorderText / 2, 0), sf);
-            g.DrawString(strWest, DirectionFont, new SolidBrush(DirectionColor), new PointF(-(Radius / 2 + DirectionPadding + VerticalBorderText / 2), 0), sf);
+            SolidBrush DirectionBrush = new SolidBrush(DirectionColor);
+            g.DrawString(strNorth, DirectionFont, DirectionBrush, new PointF(0, -(Radius/2 + DirectionPadding + VerticalBorderText /2) ), sf);
+            g.DrawString(strSouth, DirectionFont, DirectionBrush, new PointF(0, Radius/2 + DirectionPadding + VerticalBorderText/2), sf);
+            g.DrawString(strEast, DirectionFont, DirectionBrush, new PointF(Radius / 2 + DirectionPadding + HorizontalBorderText / 2, 0), sf);
+            g.DrawString(strWest, DirectionFont, DirectionBrush, new PointF(-(Radius / 2 + DirectionPadding + HorizontalBorderText / 2), 0), sf);
 
+            DirectionBrush.Dispose();
             sf.Dispose();
 
             pdot.Dispose();
@@ -336,14 +342,14 @@ namespace BriroFen
             x = MinLength / 2 - width - valuePadding;
 
             Rectangle RectValueBox = new Rectangle((int)x, (int)y, (int)width, (int)height);
-            g.FillRectangle(new SolidBrush(valueBackGroundColor), RectValueBox);
+            using (SolidBrush ValueBackBrush = new SolidBrush(valueBackGroundColor)) { g.FillRectangle(ValueBackBrush, RectValueBox); }
             Pen pValueBox = new Pen(valueBorderColor, valueBorderWidth);
             g.DrawRectangle(pValueBox, RectValueBox);
 
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
-            g.DrawString(Val, ValueFont, new SolidBrush(ValueColor), Util.GetRectangleCenter(RectValueBox), sf);
+            using (SolidBrush ValueBrush = new SolidBrush(ValueColor)) { g.DrawString(Val, ValueFont, ValueBrush, Util.GetRectangleCenter(RectValueBox), sf); }
 
             pValueBox.Dispose();
             sf.Dispose();
@@ -363,7 +369,7 @@ namespace BriroFen
             PointsNadel[3] = new PointF(Radius *  NadelWidthFactor, 0);
 
             Pen p = new Pen(this.NadelBorderColor, this.NadelBorderWidth);
-            g.FillPolygon(new SolidBrush(this.NadelColor), PointsNadel);
+            using (SolidBrush NadelBrush = new SolidBrush(this.NadelColor)) { g.FillPolygon(NadelBrush, PointsNadel); }
             g.DrawPolygon(p, PointsNadel);
             p.Dispose();
         }
@@ -378,6 +384,7 @@ namespace BriroFen
             mx.RotateAt(Cmp.getCurrentAngle(), new PointF(0, 0));
 
             g.Transform = mx;
+            mx.Dispose();
             this.DrawNadel(g, DrawArea, Radius);
         }
     }

@@ -139,7 +139,11 @@ namespace GccVision.Tests
             Assert.Equal(1.414f, s.MaxAbs);
             Assert.Equal(-1f, s.MaxNorth);
             Assert.Equal(1f, s.MaxEast);
-            Assert.Equal(-45f, s.MaxValDirection, 3);
+            // South-east.
+            Assert.Equal(135f, s.MaxValDirection, 3);
+            // Decimal commas are read under a culture whose separator is a point.
+            BLV_MeasurementSummary commas = BLV_MeasurementSummaryReader.GetBlvMeasurementSummaryFromCSV(Csv("0,000;0,000;0,000;0,000", "2,500;-1,000;-1,000;1,414"));
+            Assert.Equal(new[] { 2.5f, 1.414f, -135f }, new[] { commas.TotalDepth, commas.MaxAbs, (float)Math.Round(commas.MaxValDirection, 3) });
 
             BLV_MeasurementSummary one = BLV_MeasurementSummaryReader.GetBlvMeasurementSummaryFromCSV(Csv("3.000;0.000;0.000;0.000"));
             Assert.True(one.Faulty);
@@ -174,7 +178,7 @@ namespace GccVision.Tests
             path.AddPoint(new PointF(0.1f, 0));
             Assert.Equal(0.2f, top.axisX.Maximum);
             path.AddPoint(new PointF(5000, 0));
-            Assert.Equal(0.2f, top.axisX.Maximum);
+            Assert.Equal(1000f, top.axisX.Maximum);
             Assert.True(InkPixels(g => top.Draw(g, new Rectangle(0, 0, 300, 300)), 300) > 0);
             Assert.Equal(0, InkPixels(g => top.Draw(g, new Rectangle(0, 0, 150, 300)), 300));
         }

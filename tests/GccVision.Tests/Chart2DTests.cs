@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using Chart2DLib;
 using Xunit;
@@ -15,6 +16,17 @@ namespace GccVision.Tests
                 for (int y = 0; y < B.Height; y++)
                     if (B.GetPixel(x, y).ToArgb() == C.ToArgb()) n++;
             return n;
+        }
+
+        private static Bitmap Shot(Chart2D Chart)
+        {
+            Chart.Refresh();
+            Bitmap screen = new Bitmap(Chart.Width, Chart.Height);
+            using (Graphics g = Graphics.FromImage(screen))
+            {
+                g.CopyFromScreen(Chart.PointToScreen(Point.Empty), Point.Empty, Chart.Size);
+            }
+            return screen;
         }
 
         [Fact]
@@ -40,13 +52,8 @@ namespace GccVision.Tests
             try
             {
                 Application.DoEvents();
-                chart.Refresh();
-                using (Bitmap screen = new Bitmap(chart.Width, chart.Height))
+                using (Bitmap screen = Shot(chart))
                 {
-                    using (Graphics g = Graphics.FromImage(screen))
-                    {
-                        g.CopyFromScreen(chart.PointToScreen(Point.Empty), Point.Empty, chart.Size);
-                    }
                     Assert.True(Count(screen, Color.Red) > 50);
                     // The legend on the right shows the series' line.
                     using (Bitmap legend = screen.Clone(new Rectangle(chart.Width - 50, 0, 50, chart.Height), screen.PixelFormat))
@@ -73,6 +80,60 @@ namespace GccVision.Tests
             {
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void Chart_SquaresTheGraphWithoutLegend_AndSizesTheLegendToANewStyle()
+        {
+            Form form = new Form { ClientSize = new Size(300, 500), StartPosition = FormStartPosition.Manual, Location = new Point(0, 0) };
+            Chart2D chart = new Chart2D { Dock = DockStyle.Fill };
+            form.Controls.Add(chart);
+            DataSeries series = new DataSeries("A");
+            chart.SeriesCollection.Add(series);
+            form.Show();
+            try
+            {
+                Application.DoEvents();
+                // The graph area (the grid's background) is square and inside the control, for a
+                // tall and for a wide chart.
+                foreach (Size size in new[] { new Size(300, 500), new Size(500, 300) })
+                {
+                    form.ClientSize = size;
+                    Application.DoEvents();
+                    using (Bitmap screen = Shot(chart))
+                    {
+                        int left = screen.Width, right = 0, top = screen.Height, bottom = 0;
+                        for (int x = 0; x < screen.Width; x++)
+                            for (int y = 0; y < screen.Height; y++)
+                                if (screen.GetPixel(x, y).ToArgb() == Color.MintCream.ToArgb())
+                                {
+                                    left = Math.Min(left, x); right = Math.Max(right, x); top = Math.Min(top, y); bottom = Math.Max(bottom, y);
+                                }
+                        Assert.True(Math.Abs((right - left) - (bottom - top)) <= 3, size + ": " + left + "-" + right + " x " + top + "-" + bottom);
+                        Assert.True(right < screen.Width - 2 && bottom < screen.Height - 2, size + ": " + right + ", " + bottom);
+                    }
+                }
+
+                Legend legend = chart.Legende;
+                SizeF small = legend.ContentSize;
+                legend.Style = new LegendStyle { Font = new Font("Arial", 24) };
+                Assert.True(legend.ContentSize.Height > small.Height);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void AxisTick_OfZeroOrBelowIsIgnored()
+        {
+            Axis axis = new Axis(Axis.AxisAlignments.Y);
+            axis.SetScallingValues(0, 10, 2);
+            Func<ThreadStart, bool> ends = change => { Thread t = new Thread(change) { IsBackground = true }; t.Start(); return t.Join(5000); };
+            Assert.True(ends(() => axis.Tick = 0));
+            Assert.True(ends(() => axis.SetScallingValues(0, 10, -1)));
+            Assert.Equal(2f, axis.Tick);
         }
 
         private static Bitmap Draw(Action<Graphics> Paint)

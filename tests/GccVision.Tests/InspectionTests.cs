@@ -159,6 +159,25 @@ namespace GccVision.Tests
             ComboBox operatorBox = Ui.Get<ComboBox>(Fields(form)[2], "comboBoxText");
             Assert.Equal(new[] { "Alice", "Bob" }, operatorBox.Items.Cast<object>().Select(o => o.ToString()).ToArray());
             form.Close();
+
+            // A drop-down given its file before it is shown lists each line once.
+            InspectionBaseDataSetupUC field = new InspectionBaseDataSetupUC { ControlType = InspectionBaseDataType.LabelCombo, Text = "" };
+            field.SetDataFile(operatorFile);
+            Form host = new Form();
+            host.Controls.Add(field);
+            host.Show();
+            Assert.Equal(2, Ui.Get<ComboBox>(field, "comboBoxText").Items.Count);
+            host.Close();
+
+            // A list that cannot be read is not offered for editing, and saving leaves it as it is.
+            InspectionBaseDataListEditorUC editor = new InspectionBaseDataListEditorUC(operatorFile, "Operator");
+            using (new FileStream(operatorFile, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                editor.RefreshListText();
+            }
+            Assert.False(Ui.Get<TextBox>(editor, "textBoxListText").Enabled);
+            Assert.False(editor.SaveListText());
+            Assert.Equal(new[] { "Alice", "Bob" }, File.ReadAllLines(operatorFile));
         }
 
         [Fact]

@@ -141,7 +141,7 @@ namespace GccVision.Tests
                 Assert.Equal(DialogResult.OK, next.DialogResult);
                 Assert.Equal("Read back", next.ProjectData.ObservationCategorieList.ObservationCategory[0].Name);
 
-                // An unreadable file is said, and the project is still made.
+                // An unreadable file is said, and the dialog stays open.
                 File.WriteAllText(CategoriesFile, "not xml");
                 ProjectSetupForm broken = new ProjectSetupForm(type, pool, "en");
                 broken.ProjectData.Supplier = new GccvContact();
@@ -149,8 +149,7 @@ namespace GccVision.Tests
                 ui.Messages.Clear();
                 Ui.Click(broken, "buttonOk_Click");
                 Assert.Equal(new[] { "ObservationCategories.FromFile()" }, ui.Messages);
-                Assert.Equal(DialogResult.OK, broken.DialogResult);
-                Assert.Null(broken.ProjectData.ObservationCategorieList);
+                Assert.Equal(DialogResult.None, broken.DialogResult);
             }
             Assert.Throws<FileNotFoundException>(() => ObservationCategories.FromFile(CategoriesFile + ".missing"));
             Assert.False(new ObservationCategories().SaveInFile(Path.Combine(Path.GetTempPath(), Ui.Unique("missing"), "x.xml")));

@@ -43,10 +43,13 @@ namespace AlleVik.Inspection
 			{
 				var listtext = File.ReadAllText(FileName, Encoding.UTF8);
 				textBoxListText.Text = listtext;
+				textBoxListText.Enabled = true;
 			}
 			catch
 			{
+				// A list that cannot be read is locked, so that saving cannot overwrite it.
 				textBoxListText.Text = "";
+				textBoxListText.Enabled = false;
 			}
 		}
 
@@ -57,7 +60,10 @@ namespace AlleVik.Inspection
 
     public bool SaveListText()
 		{
-			// The text box shows the tidied text even if the write then fails.
+			// A list that could not be read is not written. The text box shows the tidied text even
+			// if the write then fails.
+			if (textBoxListText.Enabled == false)
+				return false;
 			TrimListText();
 			try
 			{

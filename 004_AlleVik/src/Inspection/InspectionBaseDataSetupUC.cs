@@ -128,13 +128,15 @@ namespace AlleVik.Inspection
     }
 
 		/// <summary>
-		/// Only LabelCombo uses the file. Blank lines are skipped, and read errors are ignored.
+		/// Only LabelCombo uses the file. The list is cleared first, as SetDataFile may have filled
+		/// it before the control is shown. Blank lines are skipped, and read errors are ignored.
 		/// </summary>
 		private void InspectionBaseDataSetupUC_Load(object sender, EventArgs e)
 		{
 			switch (ControlType)
 			{
 				case InspectionBaseDataType.LabelCombo:
+				comboBoxText.Items.Clear();
 				if (System.IO.File.Exists(DataFile))
 				{
 					try

@@ -156,8 +156,9 @@ namespace AlleVik.Inspection
             if (LanguagePool != null)
             {
                 // Uses the field this.LanguageCode, not the parameter, so a caller must go through
-                // SetLanguage to switch language.
-                labelInspectionNumber.Text = LanguagePool.GetString(this.LanguageCode, "GccvInspection", "InspectionNumberShort", labelInspectionNumber.Text) + " " + this.Inspection.Number;
+                // SetLanguage to switch language. The number shown last is taken off the fallback,
+                // so it is not appended twice.
+                labelInspectionNumber.Text = LanguagePool.GetString(this.LanguageCode, "GccvInspection", "InspectionNumberShort", Regex.Replace(labelInspectionNumber.Text, " " + this.Inspection.Number + "$", "")) + " " + this.Inspection.Number;
                 labelObjectNumber.Text = LanguagePool.GetString(this.LanguageCode, "GccvInspection", "ObjectNumberShort", labelObjectNumber.Text);
                 labelRemarks.Text = LanguagePool.GetString(this.LanguageCode, "GccvInspection", "Remarks", labelRemarks.Text);
                 labelRemarksWarningMaxRow.Text = LanguagePool.GetString(this.LanguageCode, "GccvInspection", "RemarksWarningMaxRow", labelRemarksWarningMaxRow.Text);
@@ -294,6 +295,7 @@ namespace AlleVik.Inspection
                 InspectionBaseDataListEditor.AddBaseDataListControl(this.GccVisionAppDataFolder + "\\" + InspectionTypeFullName + "\\InspectionData\\" + LanguageCode + "\\" + ibdc.DataFile, LanguagePool.GetString(LanguageCode, ibdc.TranslatorRegion, ibdc.TranslatorKey, ibdc.Caption));
             }
             InspectionBaseDataListEditor.ShowDialog();
+            InspectionBaseDataListEditor.Dispose();
             // Reloads the lists so edits made in the editor show up at once in the combo boxes.
             this.RefreshComboBoxTextFromFile();
         }

@@ -153,6 +153,7 @@ namespace AlleVik.Observation
             Size fontSize; // Texte müssen max. 690px breit sein
             Font font = new Font("Arial Narrow", 18);
             fontSize = TextRenderer.MeasureText(Text, font);
+            font.Dispose();
             if (fontSize.Width > 690) // Texte müssen max. 690px breit sein
             {
                 return true;

@@ -89,12 +89,13 @@ namespace AlleVik.Project
                 // set create dater
                 labelProjectDateValue.Text = Project.CreateDate;
 
-                // Logo
+                // Logo: the previous project's logo is taken away first.
+                pictureBoxLogo.Image = null;
                 if ((Project.Logo != null) && (Project.Logo != ""))
                 {
                     // Any load failure is swallowed, so a missing or unreadable logo file never
-                    // stops the rest of the panel from filling. In that case the picture box keeps
-                    // whatever image it already showed.
+                    // stops the rest of the panel from filling. In that case the picture box stays
+                    // empty.
                     try
                     {
                         // Bild laden

@@ -310,9 +310,16 @@ namespace AlleVik.Project
             {
                 try
                 {
-                    // The image is read from the stream OpenFile returns. If it cannot be decoded,
-                    // the old picture stays and the source is cleared.
-                    pictureBoxLogo.Image = new Bitmap(OpenLogoFile.OpenFile());
+                    // The image is copied from the stream OpenFile returns, which is then closed, and
+                    // the replaced picture is released. If it cannot be decoded, the old picture
+                    // stays and the source is cleared.
+                    using (Stream LogoStream = OpenLogoFile.OpenFile())
+                    using (Bitmap Logo = new Bitmap(LogoStream))
+                    {
+                        Image OldLogo = pictureBoxLogo.Image;
+                        pictureBoxLogo.Image = new Bitmap(Logo);
+                        if (OldLogo != null) OldLogo.Dispose();
+                    }
                     ProjectData.LogoFileNameSource = OpenLogoFile.FileName;
                 }
                 catch
@@ -438,9 +445,11 @@ namespace AlleVik.Project
                 }
                 catch
                 {
-                    // After this message the method still reaches DialogResult.OK, and
-                    // ObservationCategorieList keeps whatever value it held before.
+                    // As when the file cannot be written, a new project's dialog stays open without
+                    // a category list. An edited project (its name box locked) only takes over its
+                    // contacts and logo.
                     Cmsgb.Cmsgb.Show("ObservationCategories.FromFile()", CmsgbIcons.cmsgbStop);
+                    if (textBoxProjectName.Enabled) return;
                 }
             }
             else                                                                    //nein
