@@ -235,9 +235,9 @@ namespace Chart2DLib
             CalculateAreas();
 
             // The buffer is sized to the current DisplayRectangle. Allocating it here rather than
-            // once keeps it matched to the control after a resize. The previous one, the
-            // constructor's on the first paint, is released first; it is rendered to the paint's
-            // own Graphics.
+            // once keeps it matched to the control after a resize. The previous one (the
+            // constructor's, on the first paint) is released first. The new one renders to the
+            // paint's own Graphics.
             myBuffer.Dispose();
             myBuffer = currentContext.Allocate(e.Graphics, this.DisplayRectangle);
            
