@@ -116,7 +116,7 @@ namespace Chart2DLib
 
         private void CalculatePointMin(PointF p)
         {
-            #region Hən aşağı koordinat nöqtəsi
+            #region Lowest coordinate point
             // The first point after construction or ClearPoints replaces the NaN placeholder
             // outright, since any comparison with NaN is false.
             if (float.IsNaN(BoundaryPointMin.X) || (float.IsNaN(BoundaryPointMin.Y)))
@@ -138,7 +138,7 @@ namespace Chart2DLib
 
         private void CalculatePointMax(PointF p)
         {
-            #region Hən yuxarıdakı koordinat nöqtəsi
+            #region Highest coordinate point
             if (float.IsNaN(BoundaryPointMax.X) || (float.IsNaN(BoundaryPointMax.Y)))
             {
                 BoundaryPointMax = p;

@@ -107,7 +107,7 @@ namespace Chart2DLib
             GridPen.DashStyle = pattern;
             //background
             using (SolidBrush backBrush = new SolidBrush(backColor)) { g.FillRectangle(backBrush, GraphArea); }
-            //sergi oxlarinin cekilmesi
+            //horizontal grid lines
             if (yAxis.TickLineStyle == Axis.TickLineStyles.Inside || yAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside || yIsVisible)
             {
                 // Tick must be positive, or the loop never ends; float steps can accumulate error,
@@ -139,7 +139,7 @@ namespace Chart2DLib
             // Y ticks use the Y axis colour and thickness; the pen is recreated with X axis
             // settings for vertical ticks.
             AxisPen = new Pen(xAxis.ForeColor, xAxis.TickLineThickness);
-            #region Ox goturmek
+            #region Vertical grid lines
             if (xAxis.TickLineStyle == Axis.TickLineStyles.Inside || xAxis.TickLineStyle == Axis.TickLineStyles.InsideOutside || xIsVisible)
             {
                 for (tick = xAxis.Minimum; tick <= xAxis.Maximum; tick += xAxis.Tick) //Vertical

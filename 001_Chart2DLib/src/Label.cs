@@ -118,9 +118,9 @@ namespace Chart2DLib
 
         public void Draw(Graphics g,Rectangle LabelRectArea)
         {
-            #region Ox label draw
+            #region Label draw
             if (Visible)
-            {//OXLABEL
+            {
                 PointF Center = new PointF(Util.GetRectangleCenter(LabelRectArea).X, Util.GetRectangleCenter(LabelRectArea).Y);
                 // Saves the transform so rotation does not affect later drawing on the same
                 // Graphics.

@@ -149,7 +149,7 @@ namespace Chart2DLib
 
         public void Draw(Graphics g,Rectangle LabelRectArea)
         {
-            #region TANIMLAMALAR
+            #region Background
             if (!visible) { return; }
             //legeng background area centered
             Rectangle backAreaRect = new Rectangle((int)(LabelRectArea.X + LabelRectArea.Width / 2 - contentSize.Width / 2), (int)(LabelRectArea.Y + LabelRectArea.Height / 2 - contentSize.Height / 2), (int)contentSize.Width, (int)contentSize.Height);

@@ -383,7 +383,7 @@ namespace BriroFen
             // LongSize is the shorter side of the free area. The series area is squared to that
             // size and centred with deltaX or deltaY.
             float LongSize;
-            // Bereināigen der Series Area
+            // Bereinigen der Series Area
             if (TmpSeriesArea.Width > TmpSeriesArea.Height)
             {
                 deltaX = (TmpSeriesArea.Width - TmpSeriesArea.Height)/2;

@@ -3,8 +3,8 @@ using MigraDocCore.DocumentObjectModel;
 namespace AlleVik.Report
 {
     /// <summary>
-    /// 인터페이스 IReport
-    /// <para>리포트를 출력하는 객체가 반드시 상속받아야 한다.</para>
+    /// Interface IReport
+    /// <para>Every object that puts out a report must implement it.</para>
     /// </summary>
 	interface IReport
     {
