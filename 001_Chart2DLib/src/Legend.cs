@@ -130,9 +130,9 @@ namespace Chart2DLib
             if (dc.DataSeriesList.Count <= 0) { return new SizeF(0, 0); }
             float maxWidth = 0, maxHeight = 0;
             SizeF tmpSize;
-            foreach (DataSeries dcTmp in dc.DataSeriesList)
+            foreach (DataSeries ds in dc.DataSeriesList)
             {
-                tmpSize = CalculateTextSize(dcTmp.Name, style.Font);
+                tmpSize = CalculateTextSize(ds.Name, style.Font);
                 if (maxWidth < tmpSize.Width)
                     maxWidth = tmpSize.Width;
                 if (maxHeight < tmpSize.Height)

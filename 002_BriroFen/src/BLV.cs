@@ -337,7 +337,7 @@ namespace BriroFen
         {
             float deltah = MeterCounterNewVal - MeterCounter;
             //----------------------------------schiefe Ebene----------------------------
-            float l, h, xx;
+            float l, h, pwwinkel;
             // This is the vertical part of the step: h = |deltah| / sqrt(tan²X + tan²Y + 1). For
             // example, deltah 10 with both inclinations at 0 gives h = 10. With X at 45° and Y at
             // 0, h = 10 / sqrt(2) ≈ 7.071 and pxx ≈ 7.071.
@@ -355,16 +355,16 @@ namespace BriroFen
             //---------winkel in Abhängigkeit des Kompass !!! ----
             if (Math.Abs(pxx) > 0.0000001f || Math.Abs(pyy) > 0.0000001f)
             {
-                xx = (float)(Math.Atan2(pyy, pxx) * 180 / Math.PI);
+                pwwinkel = (float)(Math.Atan2(pyy, pxx) * 180 / Math.PI);
             }
             else
             {
-                xx = 0;
+                pwwinkel = 0;
             }
             // This turns the sensor-frame direction into the geographic frame by subtracting the
             // compass reading. Cos gives the east part and sin gives the north part of the
             // horizontal offset l.
-            float lp_e = xx - lastKompass;
+            float lp_e = pwwinkel - lastKompass;
             l = (float)Math.Sqrt(Math.Pow(pxx, 2) + Math.Pow(pyy, 2));
             float pNeigungOst = (float)(Math.Cos(lp_e * Math.PI / 180) * l);
             float pNeigungNord = (float)(Math.Sin(lp_e * Math.PI / 180) * l);
@@ -390,18 +390,17 @@ namespace BriroFen
             // This thins the plotted series to roughly 500 points or fewer. The step is Count /
             // 500, with a minimum of 1. For example, at 1000 stored points every 2nd point is
             // plotted. PointList and the CSV always keep every point.
-            int ll = 0;
-            ll = PointList.Count / 500;
-            if (ll < 1)
+            int pointStep = PointList.Count / 500;
+            if (pointStep < 1)
             {
-                ll = 1;
+                pointStep = 1;
             }
             // When the step changes, all four series are rebuilt from PointList with the new step.
             // Otherwise only the new point is appended. The point just computed is plotted on a
             // rebuild only if its index happens to fall on the step.
-            if (ll != seriesPointStep)
+            if (pointStep != seriesPointStep)
             {
-                seriesPointStep = ll;
+                seriesPointStep = pointStep;
                 nordDs.ClearPoints();
                 ostDs.ClearPoints();
                 absDs.ClearPoints();
@@ -741,50 +740,50 @@ namespace BriroFen
                     // -2 and -2 × 0.5 - 0.5 = -1.5.
                     if (tempMin < 0)
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick - tempTick;
+                            tempMin = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick + tempTick;
+                            tempMin = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     if (tempMax < 0)
                     {
-                        int o1 = (int)(tempMax / tempTick);
+                        int tickCount = (int)(tempMax / tempTick);
                         if (Math.Abs(tempMax % tempTick) > 0)
                         {
-                            tempMax = o1 * tempTick - tempTick;
+                            tempMax = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMax = (o1) * tempTick;
+                            tempMax = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMax / tempTick);
+                        int tickCount = (int)(tempMax / tempTick);
                         if (Math.Abs(tempMax % tempTick) > 0)
                         {
-                            tempMax = o1 * tempTick + tempTick;
+                            tempMax = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMax = (o1) * tempTick;
+                            tempMax = tickCount * tempTick;
                         }
                     }
 
@@ -808,26 +807,26 @@ namespace BriroFen
                     // Min is snapped again because the tick may have changed with the new range.
                     if (tempMin < 0)
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick - tempTick;
+                            tempMin = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick + tempTick;
+                            tempMin = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
 
@@ -853,50 +852,50 @@ namespace BriroFen
 
                     if (tempMin < 0)
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick - tempTick;
+                            tempMin = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick + tempTick;
+                            tempMin = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     if (tempMax < 0)
                     {
-                        int o1 = (int)(tempMax / tempTick);
+                        int tickCount = (int)(tempMax / tempTick);
                         if (Math.Abs(tempMax % tempTick) > 0)
                         {
-                            tempMax = o1 * tempTick - tempTick;
+                            tempMax = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMax = (o1) * tempTick;
+                            tempMax = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMax / tempTick);
+                        int tickCount = (int)(tempMax / tempTick);
                         if (Math.Abs(tempMax % tempTick) > 0)
                         {
-                            tempMax = o1 * tempTick + tempTick;
+                            tempMax = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMax = (o1) * tempTick;
+                            tempMax = tickCount * tempTick;
                         }
                     }
 
@@ -919,26 +918,26 @@ namespace BriroFen
 
                     if (tempMin < 0)
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick - tempTick;
+                            tempMin = tickCount * tempTick - tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
                     else
                     {
-                        int o1 = (int)(tempMin / tempTick);
+                        int tickCount = (int)(tempMin / tempTick);
                         if (Math.Abs(tempMin % tempTick) > 0)
                         {
-                            tempMin = o1 * tempTick + tempTick;
+                            tempMin = tickCount * tempTick + tempTick;
                         }
                         else
                         {
-                            tempMin = (o1) * tempTick;
+                            tempMin = tickCount * tempTick;
                         }
                     }
 

@@ -43,25 +43,25 @@ namespace BriroFen
             string s;
             while ((s = sr.ReadLine()) != null)
             {
-                string[] sss = s.Split(';');
+                string[] fields = s.Split(';');
                 // Only lines with exactly four fields count. Lines that do not parse are dropped
                 // without notice, so header lines are skipped.
-                if (sss.Length == 4)
+                if (fields.Length == 4)
                 {
                     //Kommaersetzung
-                    sss[0] = sss[0].Replace(',', '.');
-                    sss[1] = sss[1].Replace(',', '.');
-                    sss[2] = sss[2].Replace(',', '.');
-                    sss[3] = sss[3].Replace(',', '.');
+                    fields[0] = fields[0].Replace(',', '.');
+                    fields[1] = fields[1].Replace(',', '.');
+                    fields[2] = fields[2].Replace(',', '.');
+                    fields[3] = fields[3].Replace(',', '.');
 
                     try
                     {
                         // With every comma made a point, the numbers are read with the point as
                         // decimal separator, whatever the current culture.
-                        float fD = float.Parse(sss[0], CultureInfo.InvariantCulture);
-                        float fNo = float.Parse(sss[1], CultureInfo.InvariantCulture);
-                        float fEa = float.Parse(sss[2], CultureInfo.InvariantCulture);
-                        float fAb = float.Parse(sss[3], CultureInfo.InvariantCulture);
+                        float fD = float.Parse(fields[0], CultureInfo.InvariantCulture);
+                        float fNo = float.Parse(fields[1], CultureInfo.InvariantCulture);
+                        float fEa = float.Parse(fields[2], CultureInfo.InvariantCulture);
+                        float fAb = float.Parse(fields[3], CultureInfo.InvariantCulture);
                         CsvData.Add(new BLV_CsvEntry(fD, fNo, fEa, fAb));
                     }
                     catch

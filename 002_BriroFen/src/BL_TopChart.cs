@@ -380,32 +380,32 @@ namespace BriroFen
             // Area Series (Breite/Höhe indivduell)
             SizeF TmpSeriesArea = new SizeF(CleanW - TmpAreaAxisY.Width, CleanH - TmpAreaAxisX.Height);
 
-            // LongSize is the shorter side of the free area. The series area is squared to that
+            // SquareSize is the shorter side of the free area. The series area is squared to that
             // size and centred with deltaX or deltaY.
-            float LongSize;
+            float SquareSize;
             // Bereinigen der Series Area
             if (TmpSeriesArea.Width > TmpSeriesArea.Height)
             {
                 deltaX = (TmpSeriesArea.Width - TmpSeriesArea.Height)/2;
-                LongSize = TmpSeriesArea.Height;
+                SquareSize = TmpSeriesArea.Height;
             }
             else if (TmpSeriesArea.Width < TmpSeriesArea.Height)
             {
                 deltaY = (TmpSeriesArea.Height - TmpSeriesArea.Width)/2;
-                LongSize = TmpSeriesArea.Width;
+                SquareSize = TmpSeriesArea.Width;
                 
             }
             else // Seite und Axis passen genau
             {
                 deltaX = 0;
                 deltaY = 0;
-                LongSize = TmpSeriesArea.Width;
+                SquareSize = TmpSeriesArea.Width;
             }
 
 
-            TitelArea = new Rectangle((int)(deltaX + labelLeft.TextSize.Width + (labelLeft.Padding * 2) + TmpAreaAxisY.Width), (int)deltaY, (int)(LongSize), (int)(title.TextSize.Height + (title.Padding * 2)));
+            TitelArea = new Rectangle((int)(deltaX + labelLeft.TextSize.Width + (labelLeft.Padding * 2) + TmpAreaAxisY.Width), (int)deltaY, (int)(SquareSize), (int)(title.TextSize.Height + (title.Padding * 2)));
             	
-            LabelAreaLeft = new Rectangle((int)deltaX, TitelArea.Bottom + (int)(labelTop.TextSize.Height + (labelTop.Padding * 2)), (int)(labelLeft.TextSize.Width + (labelLeft.Padding * 2)), (int)LongSize);
+            LabelAreaLeft = new Rectangle((int)deltaX, TitelArea.Bottom + (int)(labelTop.TextSize.Height + (labelTop.Padding * 2)), (int)(labelLeft.TextSize.Width + (labelLeft.Padding * 2)), (int)SquareSize);
 			LabelAreaRight = new Rectangle((int)TitelArea.Right, LabelAreaLeft.Top, (int)(labelRight.TextSize.Width + (labelRight.Padding * 2)), LabelAreaLeft.Height);
 			LabelAreaTop = new Rectangle(TitelArea.Left, TitelArea.Bottom, TitelArea.Width, (int)(labelTop.TextSize.Height + (labelTop.Padding * 2)));
 			LabelAreaBottom = new Rectangle(LabelAreaTop.Left, LabelAreaLeft.Bottom + (int)(TmpAreaAxisX.Height), LabelAreaTop.Width, (int)(labelBottom.TextSize.Height + (labelBottom.Padding * 2)));
@@ -413,7 +413,7 @@ namespace BriroFen
 			AxisAreaY = new Rectangle(LabelAreaLeft.Right, LabelAreaLeft.Top, (int)TmpAreaAxisY.Width, LabelAreaLeft.Height);
 
 			// The X axis area sits below the Y axis area and is as wide as the bottom label area,
-			// which is LongSize wide.
+			// which is SquareSize wide.
 			AxisAreaX = new Rectangle( AxisAreaY.Right,AxisAreaY.Bottom , LabelAreaBottom.Width, (int)TmpAreaAxisX.Height);
 
 			SeriesArea = new Rectangle(AxisAreaY.Right, AxisAreaY.Top, AxisAreaX.Width, AxisAreaY.Height);

@@ -380,15 +380,15 @@ namespace BriroFen
             // The radius leaves room for the side labels: e.g. a 300 px area, 2 px padding and a
             // 30 px label give (300 - 38) / 2 = 131.
             float Radius = (Math.Min(DrawArea.Width, DrawArea.Height) - ((tickPadding * 4) + PlusMinus90GradSize)) / 2;
-            System.Drawing.Drawing2D.Matrix BackUpMatrix = new System.Drawing.Drawing2D.Matrix();
+            System.Drawing.Drawing2D.Matrix mtx = new System.Drawing.Drawing2D.Matrix();
 
 
 
             // The origin is the gauge centre: horizontally centred, one third down, so the
             // downward half-circle fits below it.
-            BackUpMatrix.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
-            g.Transform = BackUpMatrix;
-            BackUpMatrix.Dispose();
+            mtx.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
+            g.Transform = mtx;
+            mtx.Dispose();
             Rectangle Circle = new Rectangle((int)(-Radius), (int)(-Radius), (int)(Radius * 2), (int)(Radius * 2));
 
 
@@ -490,14 +490,14 @@ namespace BriroFen
         /// </summary>
         private void ApplyTransformation(System.Drawing.Graphics g, System.Drawing.Rectangle DrawArea, float Radius)
         {
-            System.Drawing.Drawing2D.Matrix BackupMatrix = new System.Drawing.Drawing2D.Matrix();
-            BackupMatrix.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
+            System.Drawing.Drawing2D.Matrix mtx = new System.Drawing.Drawing2D.Matrix();
+            mtx.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
             // Transformationsmatrix erzeugen			
 
-            BackupMatrix.RotateAt((float)(Angle * -1), new PointF(0F, 0F));
+            mtx.RotateAt((float)(Angle * -1), new PointF(0F, 0F));
            
-            g.Transform = BackupMatrix;
-            BackupMatrix.Dispose();
+            g.Transform = mtx;
+            mtx.Dispose();
 
             DrawNadel(g, DrawArea, Radius);
 

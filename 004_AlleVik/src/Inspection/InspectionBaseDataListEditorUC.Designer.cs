@@ -48,7 +48,7 @@ namespace AlleVik.Inspection
 			this.Controls.Add(this.labelCaption);
 			this.Name = "InspectionBaseDataListEditorUC";
 			this.Size = new System.Drawing.Size(220, 180);
-			this.Load += new System.EventHandler(this.InspectionSetupListEditorUC_Load);
+			this.Load += new System.EventHandler(this.InspectionBaseDataListEditorUC_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

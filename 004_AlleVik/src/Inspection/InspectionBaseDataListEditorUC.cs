@@ -26,7 +26,7 @@ namespace AlleVik.Inspection
 			this.FileName = FileName;
     }
 
-		private void InspectionSetupListEditorUC_Load(object sender, EventArgs e)
+		private void InspectionBaseDataListEditorUC_Load(object sender, EventArgs e)
 		{
 			// A missing file gives an empty editor and is not created.
 			if (File.Exists(FileName))

@@ -90,13 +90,12 @@ namespace AlleVik.Inspection
     public static bool Save(OsdHeaderCfg OsdCfg, string Pfad)
     {
       var serializer = new XmlSerializer(OsdCfg.GetType());
-      bool WriteBOM = false;
+      bool Append = false;
       Encoding UTF8 = Encoding.GetEncoding("utf-8");
 
       try
       {
-        // The second argument is the append flag, so false replaces any existing file.
-        using (StreamWriter file = new StreamWriter(Pfad, WriteBOM, UTF8))
+        using (StreamWriter file = new StreamWriter(Pfad, Append, UTF8))
         {
           serializer.Serialize(file, OsdCfg);
 

@@ -150,11 +150,11 @@ namespace AlleVik.Observation
         private bool CheckObservationTextLineOver(string Text)
         {
             // Zeichenkette im Overlay begrenzen
-            Size fontSize; // Texte müssen max. 690px breit sein
+            Size textSize; // Texte müssen max. 690px breit sein
             Font font = new Font("Arial Narrow", 18);
-            fontSize = TextRenderer.MeasureText(Text, font);
+            textSize = TextRenderer.MeasureText(Text, font);
             font.Dispose();
-            if (fontSize.Width > 690) // Texte müssen max. 690px breit sein
+            if (textSize.Width > 690) // Texte müssen max. 690px breit sein
             {
                 return true;
             }

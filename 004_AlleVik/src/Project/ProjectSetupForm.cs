@@ -440,8 +440,7 @@ namespace AlleVik.Project
             {
                 try
                 {
-                    ObservationCategories O = ObservationCategories.FromFile(ObservationCategoriesFile);  //ObservationCategories.xml-Datei einlesen
-                    ProjectData.ObservationCategorieList = O;
+                    ProjectData.ObservationCategorieList = ObservationCategories.FromFile(ObservationCategoriesFile);  //ObservationCategories.xml-Datei einlesen
                 }
                 catch
                 {
