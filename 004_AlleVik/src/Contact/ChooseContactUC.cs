@@ -19,8 +19,8 @@ namespace AlleVik.Project
         /// </summary>
         private static readonly string[] FieldKeys = { "Company", "Responsible", "Department", "Address", "City", "Phone", "MobilePhone", "Email", "Web" };
 
-        private Label[] labelFields = new Label[9];
-        private TextBox[] textBoxFields = new TextBox[9];
+        private Label[] labelFields = new Label[FieldKeys.Length];
+        private TextBox[] textBoxFields = new TextBox[FieldKeys.Length];
         private TranslatorPool LanguagePool;
         private string LanguageCode = "";
 
@@ -28,7 +28,7 @@ namespace AlleVik.Project
         {
             InitializeComponent();
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < FieldKeys.Length; i++)
             {
                 labelFields[i] = new Label();
                 labelFields[i].Name = "label" + FieldKeys[i];
@@ -121,7 +121,7 @@ namespace AlleVik.Project
         {
             if (LanguagePool != null)
             {
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < FieldKeys.Length; i++)
                 {
                     labelFields[i].Text = LanguagePool.GetString(this.LanguageCode, "GccvContact", FieldKeys[i], labelFields[i].Text);
                 }
