@@ -238,7 +238,7 @@ namespace Chart2DLib
             if (PointList.Count >= 1)
             {
                 int index = PointList.Count - 1;
-                return new PointF(((PointF)PointList[index]).X, ((PointF)PointList[index]).Y);
+                return (PointF)PointList[index];
             }
             else
             {
@@ -252,7 +252,7 @@ namespace Chart2DLib
             {
                 // Clip is saved as a copy so it can be restored after clipping drawing to the plot
                 // area.
-                RectangleF PreviousClip = new RectangleF(g.ClipBounds.X, g.ClipBounds.Y, g.ClipBounds.Width, g.ClipBounds.Height);
+                RectangleF PreviousClip = g.ClipBounds;
                 g.SetClip(pa);
                 DrawLine(g, pa, AxisX, AxisY);
                 DrawDataPoints(g, pa, AxisX, AxisY);

@@ -121,7 +121,7 @@ namespace Chart2DLib
             #region Label draw
             if (Visible)
             {
-                PointF Center = new PointF(Util.GetRectangleCenter(LabelRectArea).X, Util.GetRectangleCenter(LabelRectArea).Y);
+                PointF Center = Util.GetRectangleCenter(LabelRectArea);
                 // Saves the transform so rotation does not affect later drawing on the same
                 // Graphics.
                 GraphicsState PrevState = g.Save();
@@ -162,7 +162,7 @@ namespace Chart2DLib
             }
             else
             {
-                return new SizeF(sz.Width, sz.Height);
+                return sz;
             }
         }
     }

@@ -143,8 +143,7 @@ namespace Chart2DLib
 
         private static SizeF CalculateTextSize(string str, Font fnt)
         {
-            SizeF sz = Util.GetDrawingStringSize(str, fnt);
-            return new SizeF(sz.Width, sz.Height);
+            return Util.GetDrawingStringSize(str, fnt);
         }
 
         public void Draw(Graphics g,Rectangle LabelRectArea)

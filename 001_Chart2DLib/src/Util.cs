@@ -29,7 +29,7 @@ namespace Chart2DLib
         public static int CalculateFloatDecimals(float Value)
         {
             // Gives 0 to 4 for finite values: 1.25f becomes "1.25", so 2; 2f becomes "2.", so 0.
-            string str = ((float)Math.Round((double)Value, 4)).ToString("F4", CultureInfo.InvariantCulture).TrimEnd(new char[] { '0' });
+            string str = ((float)Math.Round(Value, 4)).ToString("F4", CultureInfo.InvariantCulture).TrimEnd('0');
             return str.Length - str.IndexOf('.') - 1;
         }
     }

@@ -671,7 +671,7 @@ namespace BriroFen
             labelLeft.Draw(g, LabelAreaLeft);
             labelBottom.Draw(g, LabelAreaBottom);
 
-            axisY.Draw(g, new Rectangle(AxisAreaY.X, AxisAreaY.Y, AxisAreaY.Width, AxisAreaY.Height));
+            axisY.Draw(g, AxisAreaY);
             axisX.Draw(g, new Rectangle(AxisAreaY.Right, AxisAreaX.Y, AxisAreaX.Width, AxisAreaX.Height));
 
             gridLines.Draw(g, SeriesArea);
@@ -790,7 +790,7 @@ namespace BriroFen
                     // Snapping can widen the span beyond the chosen range, so the range is picked
                     // again. Rounding to 4 decimals keeps float noise such as 4.0000001 from
                     // forcing the next larger range.
-                    if (range < (float)(Math.Round((double)(tempMax - tempMin), 4)))
+                    if (range < (float)Math.Round(tempMax - tempMin, 4))
                     {
                         range = AxisRangesX[AxisRangesX.Length - 1];
                         for (int i = 0; i < AxisRangesX.Length; i++)
@@ -831,7 +831,7 @@ namespace BriroFen
                     }
 
                     // This rounding removes float residue, so tick labels stay exact.
-                    tempMax = (float)Math.Round((double)(tempMin + range), 4);
+                    tempMax = (float)Math.Round(tempMin + range, 4);
                 }
                 else
                 {
@@ -901,7 +901,7 @@ namespace BriroFen
 
                     // Same re-pick as for X: snapping may have widened the depth span beyond the
                     // chosen range.
-                    if (range < (float)(Math.Round((double)(tempMax - tempMin), 4)))
+                    if (range < (float)Math.Round(tempMax - tempMin, 4))
                     {
                         range = AxisRangesY[AxisRangesY.Length - 1];
                         for (int i = 0; i < AxisRangesY.Length; i++)
@@ -941,7 +941,7 @@ namespace BriroFen
                         }
                     }
 
-                    tempMax = (float)Math.Round((double)(tempMin + range), 4);
+                    tempMax = (float)Math.Round(tempMin + range, 4);
                 }
             }
 

@@ -305,7 +305,7 @@ namespace BriroFen
             labelRight.Draw(g, LabelAreaRight);
             labelTop.Draw(g, LabelAreaTop);
 
-            axisY.Draw(g, new Rectangle(AxisAreaY.X, AxisAreaY.Y, AxisAreaY.Width, AxisAreaY.Height));
+            axisY.Draw(g, AxisAreaY);
             // The X axis starts at the right edge of the Y axis area so that both axes meet at the
             // plot corner.
             axisX.Draw(g, new Rectangle(AxisAreaY.Right,AxisAreaX.Y , AxisAreaX.Width, AxisAreaX.Height));

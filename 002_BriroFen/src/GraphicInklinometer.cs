@@ -418,7 +418,7 @@ namespace BriroFen
             g.DrawString(plus90Grad, TickValueFont, tickValueColorBrush, Radius + tickPadding, -NullGradSize, DrawStrFormat);
             g.DrawString(minus90Grad, TickValueFont, tickValueColorBrush, -Radius - tickPadding, -NullGradSize, DrawStrFormat);
             tickValueColorBrush.Dispose();
-            using (SolidBrush NameBrush = new System.Drawing.SolidBrush(nameColor)) { g.DrawString(StrName, nameFont, NameBrush, 0, (float)(-StrNameSize / 2) - NamePadding, DrawStrFormat); }
+            using (SolidBrush NameBrush = new System.Drawing.SolidBrush(nameColor)) { g.DrawString(StrName, nameFont, NameBrush, 0, -StrNameSize / 2 - NamePadding, DrawStrFormat); }
             DrawStrFormat.Dispose();
  
 
@@ -494,7 +494,7 @@ namespace BriroFen
             mtx.Translate(DrawArea.Width / 2, DrawArea.Height / 3);
             // Transformationsmatrix erzeugen			
 
-            mtx.RotateAt((float)(Angle * -1), new PointF(0F, 0F));
+            mtx.RotateAt(Angle * -1, new PointF(0F, 0F));
            
             g.Transform = mtx;
             mtx.Dispose();

@@ -48,7 +48,7 @@ namespace GccVisionViewer
 		{
 			// MemberwiseClone copies fields only, so the clone shares the same GccvOsd instance;
 			// changing Osd settings on the copy also changes the original.
-			return this.MemberwiseClone() as Initialization;
+			return this.MemberwiseClone();
 		}
 
 		/// <summary>

@@ -86,7 +86,6 @@ namespace Translator
         /// </summary>
         public string GetNameByCode(string Code)
         {
-            string Name = "";
             foreach (LanguageCode lc in LaguageCode)
             {
                 if (lc.Code == Code)
@@ -94,11 +93,10 @@ namespace Translator
                     return lc.Name;
                 }
             }
-            return Name;
+            return "";
         }
         public string GetCodeByName(string Name)
         {
-            string Code = "";
             foreach (LanguageCode lc in LaguageCode)
             {
                 if (lc.Name == Name)
@@ -106,7 +104,7 @@ namespace Translator
                     return lc.Code;
                 }
             }
-            return Code;
+            return "";
         }
     }
 
